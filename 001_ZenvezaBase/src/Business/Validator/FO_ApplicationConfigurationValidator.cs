@@ -1,0 +1,30 @@
+using Zenveza.Global.Data;
+using Zenveza.Global.Data.DataFilter;
+using Zenveza.Global.Business.Workflow.Engine;
+using Zenveza.Global.Business.Workflow.Engine.Executer;
+using Zenveza.Global.Business.Workflow.Engine.Executer.Contract;
+using Zenveza.Global.Business;
+using Zenveza.Global.Business.DataObject;
+using Zenveza.Global.Core;
+using Zenveza.Base.Business;
+using Zenveza.Base.Business.Validator.Stub;
+
+namespace Zenveza.Base.Business.Validator 
+{
+	/// <summary>
+	/// Provides the validator class for FO_ApplicationConfiguration.
+	/// </summary>
+	public class FO_ApplicationConfigurationValidator : FO_ApplicationConfigurationStubValidator
+	{
+		/// <summary>
+		/// Returns a clean instance of the validator for reflection activations.
+		/// </summary>
+		public override ValidationModelBase CleanInstance
+		{
+			// Overrides the stub with the same result; the concrete class is where custom rules
+			// can be added.
+			get { return new FO_ApplicationConfigurationValidator(); }
+		}
+
+	}
+}

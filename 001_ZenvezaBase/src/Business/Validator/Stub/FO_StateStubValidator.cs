@@ -1,0 +1,37 @@
+using Zenveza.Global.Data;
+using Zenveza.Global.Data.DataFilter;
+using Zenveza.Global.Business.Workflow.Engine;
+using Zenveza.Global.Business.Workflow.Engine.Executer;
+using Zenveza.Global.Business.Workflow.Engine.Executer.Contract;
+using Zenveza.Global.Business;
+using Zenveza.Global.Business.DataObject;
+using Zenveza.Global.Core;
+using Zenveza.Base.Business;
+
+namespace Zenveza.Base.Business.Validator.Stub 
+{
+	/// <summary>
+	/// Provides the extendible validator class for FO_State.
+	/// </summary>
+	public abstract class FO_StateStubValidator : ValidationModelBase
+	{
+		/// <summary>
+		/// Gets the explicit model.
+		/// </summary>
+		public virtual FO_State ExplicitModel
+		{
+			// The as-cast returns null when the bound model is absent or not an FO_State.
+			get { return base.Model as FO_State; }
+		}
+
+		/// <summary>
+		/// Returns a clean instance of the validator for reflection activations.
+		/// </summary>
+		public override ValidationModelBase CleanInstance
+		{
+			// Every read creates a fresh validator, so activations never share state.
+			get { return new  FO_StateValidator(); }
+		}
+
+	}
+}

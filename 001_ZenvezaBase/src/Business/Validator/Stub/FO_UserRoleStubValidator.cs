@@ -1,0 +1,20 @@
+using Zenveza.Global.Validation;
+using Zenveza.Global.Business;
+using Zenveza.Global.Business.Manager;
+
+namespace Zenveza.Base.Business.Validator.Stub
+{	
+	/// <summary>
+	/// ExplicitModel is null when the validated model is not an FO_UserRole.
+	/// </summary>
+	public abstract class FO_UserRoleStubValidator : ValidationModelBase 
+    {
+        public virtual FO_UserRole ExplicitModel
+        {
+            get { return Model as FO_UserRole; }
+        }    
+        
+        public override ValidationModelBase CleanInstance
+            => new FO_UserRoleValidator();
+    }
+}

@@ -1,0 +1,18 @@
+namespace Zenveza.Base.Dal.dbo
+{
+    using Zenveza.Global.Common;
+    using Zenveza.Global.Data.Expressions;
+    using Zenveza.Global.Data.Db;
+
+    using State = Zenveza.Global.Data.InstanceState;
+    
+    using Zenveza.Base.Common;
+    using Zenveza.Global.Business;
+
+    /// <summary>
+    /// Generated class for Zenveza.Base.Dal.dbo.DBFO_MenuItemTranslation.
+    /// </summary>
+    public class DBFO_MenuItemTranslation : Zenveza.Base.Dal.dbo.Stub.DBFO_MenuItemTranslationStub
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using Zenveza.Base.Dal.dbo.Validator.Stub;
+using Validator = Zenveza.Global.Business.Validator;
+
+namespace Zenveza.Base.Dal.dbo.Validator
+{
+	/// <summary>
+	/// Validator class for entity/table implementation definitions and specific validation logic,
+	/// or to set a default value for a specific field when actions such as Add and Edit
+	/// are in play.
+	/// </summary>
+	public class DBFO_MenuItemValidator : DBFO_MenuItemStubValidator
+	{
+	}
+}

@@ -1,0 +1,63 @@
+using System.Xml;
+using System.Xml.Xsl;
+using System.Xml.XPath;
+using System.IO;
+
+namespace Zenveza.Forge.Export
+{
+	public class FOXMLUtils
+	{
+		/// <summary>
+		/// The input is parsed twice: LoadXml checks that it is well formed, and a second reader
+		/// with a null resolver feeds the transform, so DTDs are parsed but no external entity is
+		/// fetched.
+		/// </summary>
+		public static string transform(string xmlContents, string xslPath)
+		{
+			string result="";
+			StringWriter sw = new StringWriter();
+
+			XslTransform tr = new System.Xml.Xsl.XslTransform();
+
+			XmlDocument xmldoc = new XmlDocument();
+			xmldoc.XmlResolver = null;
+			xmldoc.LoadXml(xmlContents);
+			// The stylesheet path is turned into a file URI.
+			tr.Load(@"file:///" + xslPath);
+			XmlReaderSettings readerSettings = new XmlReaderSettings();
+			readerSettings.DtdProcessing = DtdProcessing.Parse;
+			readerSettings.XmlResolver = null;
+			tr.Transform(new XPathDocument(XmlReader.Create(new StringReader(xmlContents), readerSettings)), null, sw);
+
+            result = sw.ToString();
+
+			return result;
+		}
+
+        /// <summary>
+        /// This works like the path overload, but the stylesheet is read from a reader owned by the
+        /// caller.
+        /// </summary>
+        public static string transform(string xmlContents, XmlReader xmlr)
+        {
+            string result = "";
+            StringWriter sw = new StringWriter();
+            
+            XslTransform tr = new System.Xml.Xsl.XslTransform();
+
+            XmlDocument xmldoc = new XmlDocument();
+            xmldoc.XmlResolver = null;
+
+            xmldoc.LoadXml(xmlContents);
+            tr.Load(xmlr);
+            XmlReaderSettings readerSettings = new XmlReaderSettings();
+            readerSettings.DtdProcessing = DtdProcessing.Parse;
+            readerSettings.XmlResolver = null;
+            tr.Transform(new XPathDocument(XmlReader.Create(new StringReader(xmlContents), readerSettings)), null, sw);
+
+            result = sw.ToString();
+
+            return result;
+        }
+	}
+}

@@ -1,0 +1,60 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+using Zenveza.Forge.Common;
+
+namespace Zenveza.Forge.Import.Dll
+{
+    /// <summary>
+    /// The cache is static, so every import in the process shares it and entries are never removed.
+    /// </summary>
+    public class AssemblyImporter
+    {
+        static Hashtable assemblies = new Hashtable();
+
+        public static FOReference CreateFOReference(FOProject parent, string filePath)
+        {
+            FOReference fileReference = new FOReference(parent, filePath, filePath);
+                        
+            // Now, we add the requested assembly and all its references.
+            Assembly rootAssembly = Assembly.LoadFile(filePath);
+
+            // When the root assembly is already cached, only that entry is added and its
+            // references are not walked again.
+            if (assemblies.Contains(rootAssembly.GetName()))
+            {
+                fileReference.Assemblies.Add(assemblies[rootAssembly.GetName()] as FOAssembly);
+                return fileReference;
+            }
+
+            // The root assembly is not put in the cache, while its direct references are;
+            // references of references are not loaded.
+            fileReference.Assemblies.Add(new FOAssembly(rootAssembly));
+
+            AssemblyName[] rootReferencedAssemblies = rootAssembly.GetReferencedAssemblies();
+            foreach (AssemblyName assemblyName in rootReferencedAssemblies)
+            {
+                fileReference.Assemblies.Add(LoadAssembly(assemblyName));
+            }
+
+            return fileReference;
+        }
+
+        static FOAssembly LoadAssembly(AssemblyName assemblyName)
+        {
+            if (assemblies.Contains(assemblyName))
+                return assemblies[assemblyName] as FOAssembly;
+
+            // Assembly.Load throws when a reference cannot be resolved, and that failure ends the
+            // whole import.
+            Assembly assembly = Assembly.Load(assemblyName);
+
+            FOAssembly asm = new FOAssembly(assembly);
+
+            assemblies.Add(assemblyName, asm);
+
+            return asm;
+        }        
+    }
+}
