@@ -54,8 +54,7 @@ namespace Zenveza.Global.Common
         {
             if (this.StrongType.IsAssignableFrom(item.GetType()))
             {
-                OnInsert(this.List.Count, item);
-                OnInsertComplete(this.List.Add(item), item);
+                this.List.Add(item);
                 return this.List.Count;
             }
             else
@@ -80,10 +79,7 @@ namespace Zenveza.Global.Common
 
         protected virtual void Remove(object item)
         {
-            int index = this.List.IndexOf(item);
-            this.OnRemove(index, item);
             this.List.Remove(item);
-            this.OnRemoveComplete(index, item);
         }
 
         protected virtual object this[int index]

@@ -4,7 +4,7 @@ namespace Zenveza.Global.Common
 {
     public static class ObjectConverter
     {
-        public static bool ToBoolean(object value)
+        public static bool ToBoolean(this object value)
         {
             return Convert.ToBoolean(value);
         }
@@ -14,7 +14,7 @@ namespace Zenveza.Global.Common
             return Convert.ToInt16(value);
         }
 
-        public static int ToInt32(object value)
+        public static int ToInt32(this object value)
         {
             return Convert.ToInt32(value);
         }
@@ -54,7 +54,7 @@ namespace Zenveza.Global.Common
             return Convert.ToString(value);
         }
 
-        public static byte[] ToByteArray(object value)
+        public static byte[] ToByteArray(this object value)
         {
             return (byte[])value;
         }

@@ -16,7 +16,6 @@ using Zenveza.Global.Common;
 using Zenveza.Global.Data.Db.Drivers;
 using Zenveza.Global.Exceptions;
 using Zenveza.Global.Utils;
-using Zenveza.Global.Utils.Logging;
 
 #endregion
 

@@ -1,0 +1,7 @@
+namespace Zenveza.Global.Structures
+{
+    public interface IMenuEntry
+    {
+        bool Visible { get; }
+    }
+}
