@@ -3,12 +3,8 @@ using Zenveza.Global.Business;
 using System.Data.Common;
 using System.Data.SqlClient;
 using Zenveza.Global.Data;
-using Zenveza.Global.Common.CustomException;
 using System.ComponentModel.DataAnnotations;
-using Zenveza.Global.Business.Resources;
-using ZenvezaSystemResources = Zenveza.Global.Common.Resources;
 using Zenveza.Global.Business.DataObject;
-using Zenveza.Global.Common.Log;
 
 namespace Zenveza.Base.Business
 {

@@ -22,6 +22,16 @@ namespace Zenveza.Base.Business
 		{
 		}
 
+		public FO_ScreenSectionContentTranslation(FO_ScreenSectionContent foIdScreenSectionContent)
+			: base(foIdScreenSectionContent)
+		{
+		}
+
+		public FO_ScreenSectionContentTranslation(FO_Language foIdLanguage)
+			: base(foIdLanguage)
+		{
+		}
+
 		/// <summary>
 		/// Wraps an existing data record. A null value is allowed and defers to the base class's
 		/// lazy creation.

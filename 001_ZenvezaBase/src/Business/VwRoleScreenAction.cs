@@ -5,7 +5,6 @@ using System.Web;
 using Zenveza.Global.Data;
 using Zenveza.Base.Dal.dbo;
 using Zenveza.Base.Dal.dbo.Stub;
-using Zenveza.Global.Data.Query;
 using Zenveza.Global.Common;
 using Zenveza.Base.Business.Stub;
 using Zenveza.Global.Business.DataObject;

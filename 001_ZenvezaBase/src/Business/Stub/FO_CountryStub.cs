@@ -4,9 +4,7 @@ using System.Linq;
 using Zenveza.Global.Business;
 using Zenveza.Global.Business.DataObject;
 using Zenveza.Global.Common;
-using Zenveza.Global.Common.CustomException;
 using Zenveza.Global.Data;
-using ZenvezaSystemResources = Zenveza.Global.Common.Resources;
 using BllEntities = Zenveza.Base.Dal.dbo;
 
 namespace Zenveza.Base.Business.Stub

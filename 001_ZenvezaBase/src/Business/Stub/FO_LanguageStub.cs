@@ -2,13 +2,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Zenveza.Global.Data;
-using Zenveza.Global.Data.DataFilter;
-using Zenveza.Global.Business.Workflow.Engine;
-using Zenveza.Global.Business.Workflow.Engine.Executer;
-using Zenveza.Global.Business.Workflow.Engine.Executer.Contract;
 using Zenveza.Global.Business;
 using Zenveza.Global.Business.DataObject;
-using Zenveza.Global.Core;
 using Zenveza.Base.Dal.dbo;
 using Zenveza.Base.Business;
 

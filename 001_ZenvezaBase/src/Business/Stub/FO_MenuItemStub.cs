@@ -240,7 +240,7 @@ namespace Zenveza.Base.Business.Stub
 		{
 			// Each argument is passed as object so any mix of fields can be given as a filter; the
 			// array is fetched at once, while the wrapping happens lazily on enumeration.
-			Zenveza.Base.Dal.dbo.DBFO_MenuItem[] entities = Zenveza.Base.Dal.dbo.Stub.DBFO_MenuItemStub.ListEntity(foIdMenuItem, foIdMenuRoot, foIdMenuItemParent, foMenuName, foMenuToolTip, foMenuDescription, foMenuClickHandler, foLoadOrder, foMenuIcon);
+			Zenveza.Base.Dal.dbo.DBFO_MenuItem[] entities = System.Linq.Enumerable.ToArray(Zenveza.Base.Dal.dbo.Stub.DBFO_MenuItemStub.ListEntity(foIdMenuItem, foIdMenuRoot, foIdMenuItemParent, foMenuName, foMenuToolTip, foMenuDescription, foMenuClickHandler, foLoadOrder, foMenuIcon));
 
 			return System.Linq.Enumerable.Select<Zenveza.Base.Dal.dbo.DBFO_MenuItem, FO_MenuItem>(System.Linq.Enumerable.Cast<Zenveza.Base.Dal.dbo.DBFO_MenuItem>(entities), delegate(Zenveza.Base.Dal.dbo.DBFO_MenuItem entity)
 								{

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
 using Zenveza.Global.Business;
-using Zenveza.Global.Business.Collections;
 using Zenveza.Global.Business.DataObject;
 using Zenveza.Global.Common;
 using Zenveza.Base.Dal;
-using Zenveza.Base.Dal.Extension;
 
 namespace Zenveza.Base.Business.Stub
 { 

@@ -7,9 +7,7 @@ using System.Linq;
 using Zenveza.Base.Dal.dbo;
 using Zenveza.Base.Dal.dbo.Stub;
 using Zenveza.Global.Data;
-using Zenveza.Global.Base;
 using Zenveza.Global.Business.DataObject;
-using Zenveza.Global.Services.DataObject;
 
 namespace Zenveza.Base.Business.Stub
 {

@@ -3,12 +3,8 @@ using Zenveza.Global.Business.DataObject;
 using Zenveza.Base.Dal.dbo;
 using Zenveza.Global.Data;
 using System.Collections.Generic;
-using Zenveza.Global.Data.Collection;
 using System.Linq;
-using Zenveza.Base.Business.DataAccess.Util;
 using Zenveza.Global.Data.Db;
-using Zenveza.Base.Business.DataAccess.ManagedEntity;
-using Zenveza.Base.Business.Util;
 using Zenveza.Base.Dal.dbo.Stub;
 
 namespace Zenveza.Base.Business.Stub

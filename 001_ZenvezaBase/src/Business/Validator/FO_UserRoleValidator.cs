@@ -1,11 +1,9 @@
 using Zenveza.Base.Dal.dbo.Validator;
-using Zenveza.Global.Validation;
 using DbField = Zenveza.Global.Data.Db.DbField;
 using Zenveza.Base.Business.Validator.Stub;
 using static Zenveza.Base.Business.Validator.Stub.FO_UserRoleStubValidator;
 using static Zenveza.Base.Dal.dbo.Stub.DBFO_UserRoleStub;
 using Zenveza.Global.Business;
-using Zenveza.Global.Business.Manager;
 using static Zenveza.Base.Dal.dbo.Stub.DBVwUserMenuPermissionStub;
 
 namespace Zenveza.Base.Business.Validator

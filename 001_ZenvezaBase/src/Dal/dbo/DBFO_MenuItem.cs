@@ -1,7 +1,6 @@
 using Zenveza.Global.Data;
 using Zenveza.Global.Data.Db;
 using Zenveza.Global.Common;
-using Zenveza.Global.Data.SqlSchema;
 using Zenveza.Base.Dal.dbo;
 using Zenveza.Base.Dal.dbo.Stub;
 

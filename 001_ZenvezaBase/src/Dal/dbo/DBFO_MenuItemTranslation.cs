@@ -1,12 +1,9 @@
 namespace Zenveza.Base.Dal.dbo
 {
     using Zenveza.Global.Common;
-    using Zenveza.Global.Data.Expressions;
     using Zenveza.Global.Data.Db;
 
-    using State = Zenveza.Global.Data.InstanceState;
     
-    using Zenveza.Base.Common;
     using Zenveza.Global.Business;
 
     /// <summary>

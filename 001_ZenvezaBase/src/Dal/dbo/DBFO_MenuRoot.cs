@@ -4,7 +4,6 @@ using Zenveza.Global.Common;
 using Zenveza.Base.Dal.dbo;
 using Zenveza.Global.Business;
 using Zenveza.Base.Dal.dbo.Stub;
-using Zenveza.Global.Data.BusinessModel;
 
 namespace Zenveza.Base.Dal.dbo
 {

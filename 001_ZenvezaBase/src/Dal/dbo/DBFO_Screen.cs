@@ -1,5 +1,4 @@
 using Zenveza.Base.Dal.dbo.Validator;
-using Zenveza.Base.Dal.dbo.SQL;
 using Zenveza.Base.Dal.dbo.Stub;
 using Zenveza.Global.Data;
 using Zenveza.Global.Data.Db;

@@ -4,7 +4,6 @@ using Zenveza.Global.Data;
 using Zenveza.Global.Data.Db;
 
 using Zenveza.Base.Business;
-using Zenveza.Base.Business.Collections;
 using Zenveza.Base.Dal.dbo.Stub;
 
 namespace Zenveza.Base.Dal.dbo

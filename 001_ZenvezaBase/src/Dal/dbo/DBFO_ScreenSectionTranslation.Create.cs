@@ -20,7 +20,6 @@ namespace Zenveza.Base.Dal.dbo.Stub
     using dbo;
     using Zenveza.Global;
     using Zenveza.Global.Common;
-    using Zenveza.Global.Data.Collection;
     using System.Collections.Generic;
     using System.Linq;
     using Zenveza.Global.Business;

@@ -5,12 +5,9 @@ namespace Zenveza.Base.Dal.dbo
     using System.Linq;
 
     using Zenveza.Global.Common;
-    using Zenveza.Global.Data.Expressions;
     using Zenveza.Global.Data.Db;
 
-    using State = Zenveza.Global.Data.InstanceState;
     
-    using Zenveza.Base.Common;
     using Zenveza.Global.Business;
 
     /// <summary>

@@ -1,5 +1,4 @@
 using Zenveza.Global.Business;
-using Zenveza.Global.Common.Validator;
 
 
 namespace Zenveza.Base.Business.Validator.Stub

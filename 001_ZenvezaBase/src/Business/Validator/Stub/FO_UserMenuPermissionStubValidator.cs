@@ -1,7 +1,6 @@
 using Zenveza.Global.Business;
 using Zenveza.Global.Common;
 using System.ComponentModel.DataAnnotations;
-using GlobalResources = Zenveza.Global.Common.FieldMetadata;
 
 namespace Zenveza.Base.Business.Validator.Stub
 {

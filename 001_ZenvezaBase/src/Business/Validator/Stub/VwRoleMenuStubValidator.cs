@@ -1,6 +1,4 @@
-using Zenveza.Global.Validation;
 using Zenveza.Global.Business;
-using Zenveza.Global.Business.Manager;
 
 namespace Zenveza.Base.Business.Validator.Stub
 {	

@@ -1,7 +1,6 @@
 using Zenveza.Global.Data.Db;
 using Zenveza.Global.Common;
 using Zenveza.Global.Business;
-using Zenveza.Global.Reflection;
 
 namespace Zenveza.Base.Business.Validator.Stub
 {

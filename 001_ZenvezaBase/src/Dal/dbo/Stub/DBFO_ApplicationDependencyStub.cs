@@ -4,7 +4,6 @@ using System;
 using Zenveza.Global.Common;
 using Zenveza.Global.Exceptions;
 using System.Collections.Generic;
-using Zenveza.Base.Dal.Base;
 using Zenveza.Base.Dal.dbo;
 using System.Linq;
 

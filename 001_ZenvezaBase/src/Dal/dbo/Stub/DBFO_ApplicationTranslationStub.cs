@@ -6,7 +6,6 @@ using Zenveza.Global.Data.Db;
 using System.Data;
 using Zenveza.Global.Common;
 using Zenveza.Global.Data;
-using Zenveza.Global.Reporting;
 using Zenveza.Global.Business;
 using Zenveza.Base.Dal.dbo;
 using Zenveza.Base.Dal.dbo.Validator;

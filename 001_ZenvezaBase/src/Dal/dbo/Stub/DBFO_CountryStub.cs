@@ -5,11 +5,8 @@ using System.IO;
 using System.Linq;
 using System.Collections.Generic;
 using Zenveza.Global.Data.Db;
-using Zenveza.Global.Data.Query;
 using Zenveza.Global.Common;
 using Zenveza.Global.Data;
-using System.Data.SqlServerCe;
-using Zenveza.Global.Data.SqlClient;
 using Zenveza.Base.Dal.dbo.Validator;
 
 namespace Zenveza.Base.Dal.dbo.Stub

@@ -7,7 +7,7 @@ namespace Zenveza.Base.Dal.dbo.Stub
     /// <summary>
     /// Database handling class for FO_Language object.
     /// </summary>
-    public abstract class DBFO_LanguageStub : Zenveza.Base.Dal.dboSchema
+    public abstract class DBFO_LanguageStub : Zenveza.Base.Dal.dbo.dboSchema
     {
         #region Private MemberVariables
         // Field instances for all columns in the database table.

@@ -4,7 +4,6 @@ using System.Linq;
 using Zenveza.Global.Data;
 using Zenveza.Global.Data.Db;
 using Zenveza.Global.Common;
-using Zenveza.Global.Data.SqlSchema;
 
 namespace Zenveza.Base.Dal.dbo.Stub
 {

@@ -13,7 +13,7 @@ namespace Zenveza.Base.Dal.dbo.Stub
     /// <summary>
     /// Database handling class for FO_ScreenSectionContent object.
     /// </summary>
-    public abstract class DBFO_ScreenSectionContentStub : Zenveza.Base.Dal.dboSchema
+    public abstract class DBFO_ScreenSectionContentStub : Zenveza.Base.Dal.dbo.dboSchema
     {
         #region Private MemberVariables
         /// <summary>

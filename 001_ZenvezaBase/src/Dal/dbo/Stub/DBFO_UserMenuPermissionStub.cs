@@ -8,7 +8,6 @@ using log4net;
 using Zenveza.Global.Business;
 using Zenveza.Global.Data;
 using Zenveza.Global.Data.Db;
-using Zenveza.Global.Generator;
 using Zenveza.Global.Common;
 using Zenveza.Base.Dal.dbo;
 using Zenveza.Base.Dal.dbo.Validator;

@@ -5,10 +5,8 @@ namespace Zenveza.Base.Dal.dbo.Stub
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
-    using Zenveza.Global.Data.Expressions;
     using Zenveza.Global.Common;
     using Zenveza.Global.Data.Db;
-    using State = Zenveza.Global.Data.InstanceState;
 
 
     /// <summary>

@@ -4,7 +4,6 @@ using System;
 using Zenveza.Global.Common;
 using Zenveza.Global.Exceptions;
 using System.Collections.Generic;
-using Zenveza.Base.Dal.Base;
 using Zenveza.Base.Dal.dbo;
 using System.Linq;
 
@@ -326,7 +325,7 @@ namespace Zenveza.Base.Dal.dbo.Stub
     /// view must be mirrored here. Only rows with Allow = 1 are returned, so denied permissions
     /// never show up on compact databases.
     /// </summary>
-    public override string SelectStatement { get { if (Connection is System.Data.SqlServerCe.SqlCeConnection) return "SELECT dbo.FO_User.IdUser, dbo.FO_User.IdUserRole, dbo.FO_User.IsActive, dbo.FO_UserScreenActionPermission.IdUserScreenActionPermission, dbo.FO_UserScreenActionPermission.Allow, dbo.FO_UserRoleScreenActionPermission.IdUserRoleScreenActionPermission, dbo.FO_ScreenActions.IdScreenAction, dbo.FO_ScreenActions.IdScreen, dbo.FO_ScreenActions.ActionName, dbo.FO_ScreenActions.ActionDescription, dbo.FO_ScreenActions.ActionToolTip, dbo.FO_ScreenActions.ActionClickHandler FROM dbo.FO_User INNER JOIN dbo.FO_UserScreenActionPermission ON dbo.FO_User.IdUser = dbo.FO_UserScreenActionPermission.IdUser INNER JOIN dbo.FO_UserRoleScreenActionPermission ON dbo.FO_UserScreenActionPermission.IdUserRoleScreenActionPermission = dbo.FO_UserRoleScreenActionPermission.IdUserRoleScreenActionPermission INNER JOIN dbo.FO_ScreenActions ON dbo.FO_UserRoleScreenActionPermission.IdScreenAction = dbo.FO_ScreenActions.IdScreenAction WHERE (dbo.FO_UserScreenActionPermission.Allow = 1) ";else return base.SelectStatement; } }
+    public override string SelectStatement { get { if (Connection is System.Data.SqlServerCe.SqlCeConnection) return "SELECT dbo.FO_User.IdUser, dbo.FO_User.IdUserRole, dbo.FO_User.IsActive, dbo.FO_UserScreenActionPermission.IdUserScreenActionPermission, dbo.FO_UserScreenActionPermission.Allow, dbo.FO_UserRoleScreenActionPermission.IdUserRoleScreenActionPermission, dbo.FO_ScreenAction.IdScreenAction, dbo.FO_ScreenAction.IdScreen, dbo.FO_ScreenAction.ActionName, dbo.FO_ScreenAction.ActionDescription, dbo.FO_ScreenAction.ActionToolTip, dbo.FO_ScreenAction.ActionClickHandler FROM dbo.FO_User INNER JOIN dbo.FO_UserScreenActionPermission ON dbo.FO_User.IdUser = dbo.FO_UserScreenActionPermission.IdUser INNER JOIN dbo.FO_UserRoleScreenActionPermission ON dbo.FO_UserScreenActionPermission.IdUserRoleScreenActionPermission = dbo.FO_UserRoleScreenActionPermission.IdUserRoleScreenActionPermission INNER JOIN dbo.FO_ScreenAction ON dbo.FO_UserRoleScreenActionPermission.IdScreenAction = dbo.FO_ScreenAction.IdScreenAction WHERE (dbo.FO_UserScreenActionPermission.Allow = 1) ";else return base.SelectStatement; } }
     /// <summary>
     /// Name of the view to query; on a compact connection the inline statement above is used in its
     /// place.

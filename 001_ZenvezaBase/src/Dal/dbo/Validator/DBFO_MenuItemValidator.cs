@@ -1,5 +1,4 @@
 using Zenveza.Base.Dal.dbo.Validator.Stub;
-using Validator = Zenveza.Global.Business.Validator;
 
 namespace Zenveza.Base.Dal.dbo.Validator
 {

@@ -1,5 +1,4 @@
 using Zenveza.Base.Dal.dbo.Validator.Stub;
-using Zenveza.Global.Business.Validation.Rules;
 namespace Zenveza.Base.Dal.dbo.Validator
 {
     /// <summary>

@@ -1,11 +1,6 @@
 using Zenveza.Global.Data;
-using Zenveza.Global.Data.DataFilter;
-using Zenveza.Global.Business.Workflow.Engine;
-using Zenveza.Global.Business.Workflow.Engine.Executer;
-using Zenveza.Global.Business.Workflow.Engine.Executer.Contract;
 using Zenveza.Global.Business;
 using Zenveza.Global.Business.DataObject;
-using Zenveza.Global.Core;
 using Zenveza.Base.Dal.dbo;
 
 namespace Zenveza.Base.Dal.dbo.Validator.Stub 

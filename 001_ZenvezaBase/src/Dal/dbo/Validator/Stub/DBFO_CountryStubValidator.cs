@@ -1,4 +1,3 @@
-using Zenveza.Global.Business.Validation.Rules;
 using Zenveza.Global.Business;
 
 namespace Zenveza.Base.Dal.dbo.Validator.Stub

@@ -3,7 +3,6 @@ using Zenveza.Global.Common;
 using Zenveza.Global.Data.Db;
 using Zenveza.Global.Utils;
 using Zenveza.Base.Dal.dbo.Stub;
-using Zenveza.Base.Dal.dbo.Validator.TypeConverter;
 
 namespace Zenveza.Base.Dal.dbo.Validator.Stub
 {

@@ -2,9 +2,6 @@ using Zenveza.Global.Business;
 using Zenveza.Global.Data.Db;
 using Zenveza.Global.Common;
 using Zenveza.Global.Data;
-using Zenveza.Global.Data.SqlSchema;
-using Zenveza.Global.Business.Security;
-using Zenveza.Global.Business.Security.Types;
 using Zenveza.Base.Business;
 
 namespace Zenveza.Base.Dal.dbo.Validator.Stub
