@@ -1366,6 +1366,7 @@ namespace Zenveza.Global.Data.Db
                     }
                     catch (Exception e)
                     {
+                        if (trans != null) CommitTransaction(false);
                         string errorMessage = GetErrorMessage(
                             Utilities.ReadConfigValue("InsertError", "Erro a inserir novo registro de dados [{0}]\r\n\r\n\tComando executado: [{1}]\r\n\tLista de Parametros({2}):\r\n{3}")
                             , e, Command);
