@@ -29,8 +29,8 @@ namespace Zenveza.Base.Dal.dbo.Stub
         /// Every column is declared with the same flag pattern and is read-only in effect: this
         /// entity maps a view, so there is no identity key and no foreign-key table name.
         /// </summary>
-        protected readonly DbField foIdApplication = new DbField("IdApplication", DbType.Int32, false, false, true, true, false, "", "IdApplication");
-        protected readonly DbField foIdScreen = new DbField("IdScreen", DbType.Int32, false, false, true, true, false, "", "IdScreen");
+        protected readonly DbField foIdApplication = new DbField("IdApplication", DbType.Int32, false, false, true, true, false, "", "dbo.FO_Application.IdApplication");
+        protected readonly DbField foIdScreen = new DbField("IdScreen", DbType.Int32, false, false, true, true, false, "", "dbo.FO_Screen.IdScreen");
         protected readonly DbField foScreenName = new DbField("ScreenName", DbType.String, false, false, true, true, false, "", "ScreenName");
         protected readonly DbField foIdScreenAction = new DbField("IdScreenAction", DbType.Int32, false, false, true, true, false, "", "IdScreenAction");
         protected readonly DbField foActionName = new DbField("ActionName", DbType.String, false, false, true, true, false, "", "ActionName");

@@ -19,16 +19,16 @@ namespace Zenveza.Base.Dal.dbo.Stub
         /// the alias.
         /// </summary>
         protected readonly Global.Data.Db.DbField foRoleName = new Global.Data.Db.DbField("RoleName", System.Data.DbType.String, false, false, true, true, false, "", "RoleName");
-        protected readonly Global.Data.Db.DbField foIdUserRole = new Global.Data.Db.DbField("IdUserRole", System.Data.DbType.Int32, false, false, true, true, false, "", "IdUserRole");
+        protected readonly Global.Data.Db.DbField foIdUserRole = new Global.Data.Db.DbField("IdUserRole", System.Data.DbType.Int32, false, false, true, true, false, "", "dbo.FO_UserRole.IdUserRole");
         protected readonly Global.Data.Db.DbField foIdUserRoleMenuPermission = new Global.Data.Db.DbField("IdUserRoleMenuPermission", System.Data.DbType.Int32, false, false, true, true, false, "", "IdUserRoleMenuPermission");
-        protected readonly Global.Data.Db.DbField foIdMenuItem = new Global.Data.Db.DbField("IdMenuItem", System.Data.DbType.Int32, false, false, true, true, false, "", "IdMenuItem");
+        protected readonly Global.Data.Db.DbField foIdMenuItem = new Global.Data.Db.DbField("IdMenuItem", System.Data.DbType.Int32, false, false, true, true, false, "", "dbo.FO_MenuItem.IdMenuItem");
         /// <summary>
         /// The source expression is the qualified menu item column that the view exposes under an
         /// alias, so the alias and the SELECT text below must stay in step.
         /// </summary>
         protected readonly Global.Data.Db.DbField foFO_MenuItemMenuName = new Global.Data.Db.DbField("FO_MenuItemMenuName", System.Data.DbType.String, false, false, true, true, false, "", "dbo.FO_MenuItem.MenuName");
         protected readonly Global.Data.Db.DbField foFO_MenuItemMenuIcon = new Global.Data.Db.DbField("FO_MenuItemMenuIcon", System.Data.DbType.Binary, false, false, true, true, false, "", "dbo.FO_MenuItem.MenuIcon");
-        protected readonly Global.Data.Db.DbField foIdMenuRoot = new Global.Data.Db.DbField("IdMenuRoot", System.Data.DbType.Int32, false, false, true, true, false, "", "IdMenuRoot");
+        protected readonly Global.Data.Db.DbField foIdMenuRoot = new Global.Data.Db.DbField("IdMenuRoot", System.Data.DbType.Int32, false, false, true, true, false, "", "dbo.FO_MenuRoot.IdMenuRoot");
         protected readonly Global.Data.Db.DbField foFO_MenuRootMenuName = new Global.Data.Db.DbField("FO_MenuRootMenuName", System.Data.DbType.String, false, false, true, true, false, "", "dbo.FO_MenuRoot.MenuName");
         protected readonly Global.Data.Db.DbField foFO_MenuRootMenuIcon = new Global.Data.Db.DbField("FO_MenuRootMenuIcon", System.Data.DbType.Binary, false, false, true, true, false, "", "dbo.FO_MenuRoot.MenuIcon");
 

@@ -25,7 +25,7 @@ namespace Zenveza.Base.Dal.dbo.Stub
 		/// <summary>
 		/// This class describes the columns in the table
 		/// </summary>
-		protected readonly DbField foIdUserRole = new DbField("IdUserRole", DbType.Int32, false, false, true, true, false, "", "IdUserRole");
+		protected readonly DbField foIdUserRole = new DbField("IdUserRole", DbType.Int32, false, false, true, true, false, "", "dbo.FO_UserRole.IdUserRole");
 		/// <summary>
 		/// This class describes the columns in the table
 		/// </summary>
@@ -33,7 +33,7 @@ namespace Zenveza.Base.Dal.dbo.Stub
 		/// <summary>
 		/// This class describes the columns in the table
 		/// </summary>
-		protected readonly DbField foIdScreen = new DbField("IdScreen", DbType.Int32, false, false, true, true, false, "", "IdScreen");
+		protected readonly DbField foIdScreen = new DbField("IdScreen", DbType.Int32, false, false, true, true, false, "", "dbo.FO_Screen.IdScreen");
 		/// <summary>
 		/// This class describes the columns in the table
 		/// </summary>
@@ -45,7 +45,7 @@ namespace Zenveza.Base.Dal.dbo.Stub
 		/// <summary>
 		/// This class describes the columns in the table
 		/// </summary>
-		protected readonly DbField foIdScreenAction = new DbField("IdScreenAction", DbType.Int32, false, false, true, true, false, "", "IdScreenAction");
+		protected readonly DbField foIdScreenAction = new DbField("IdScreenAction", DbType.Int32, false, false, true, true, false, "", "dbo.FO_ScreenAction.IdScreenAction");
 		
 		#region Constructors
 		/// <summary>

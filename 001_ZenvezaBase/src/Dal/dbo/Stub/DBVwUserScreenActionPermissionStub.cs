@@ -93,7 +93,7 @@ namespace Zenveza.Base.Dal.dbo.Stub
       , true
       , false
       , ""
-      , "IdUser");
+      , "dbo.FO_User.IdUser");
 
     protected readonly DbField foIdUserRole = new DbField(
       "IdUserRole"
@@ -104,7 +104,7 @@ namespace Zenveza.Base.Dal.dbo.Stub
       , true
       , false
       , ""
-      , "IdUserRole");
+      , "dbo.FO_User.IdUserRole");
 
     protected readonly DbField foIsActive = new DbField(
       "IsActive"
@@ -148,7 +148,7 @@ namespace Zenveza.Base.Dal.dbo.Stub
       , true
       , false
       , ""
-      , "IdUserRoleScreenActionPermission");
+      , "dbo.FO_UserRoleScreenActionPermission.IdUserRoleScreenActionPermission");
 
     protected readonly DbField foIdScreenAction = new DbField(
       "IdScreenAction"
@@ -159,7 +159,7 @@ namespace Zenveza.Base.Dal.dbo.Stub
       , true
       , false
       , ""
-      , "IdScreenAction");
+      , "dbo.FO_ScreenAction.IdScreenAction");
 
     protected readonly DbField foIdScreen = new DbField(
       "IdScreen"

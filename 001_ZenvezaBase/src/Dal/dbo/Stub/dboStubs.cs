@@ -25,13 +25,13 @@ namespace Zenveza.Base.Dal.dbo.Stub
 	   /// Every column is declared with the same flags and its own name as source column, since the
 	   /// view has no key or foreign key of its own.
 	   /// </summary>
-	   protected readonly DbField foIdUser= new DbField("IdUser",DbType.Int32,false,false,true,true,false,"","IdUser");
-		protected readonly DbField foIdUserRole= new DbField("IdUserRole",DbType.Int32,false,false,true,true,false,"","IdUserRole");
+	   protected readonly DbField foIdUser= new DbField("IdUser",DbType.Int32,false,false,true,true,false,"","dbo.FO_User.IdUser");
+		protected readonly DbField foIdUserRole= new DbField("IdUserRole",DbType.Int32,false,false,true,true,false,"","dbo.FO_User.IdUserRole");
 		protected readonly DbField foIsActive= new DbField("IsActive",DbType.Boolean,false,false,true,true,false,"","IsActive");
 		protected readonly DbField foIdUserMenuPermission= new DbField("IdUserMenuPermission",DbType.Int32,false,false,true,true,false,"","IdUserMenuPermission");
 		protected readonly DbField foAllow= new DbField("Allow",DbType.Boolean,false,false,true,true,false,"","Allow");
 		protected readonly DbField foIdUserRoleMenuPermission= new DbField("IdUserRoleMenuPermission",DbType.Int32,false,false,true,true,false,"","IdUserRoleMenuPermission");
-		protected readonly DbField foIdMenuItem= new DbField("IdMenuItem",DbType.Int32,false,false,true,true,false,"","IdMenuItem");
+		protected readonly DbField foIdMenuItem= new DbField("IdMenuItem",DbType.Int32,false,false,true,true,false,"","dbo.FO_MenuItem.IdMenuItem");
 		protected readonly DbField foIdMenuRoot= new DbField("IdMenuRoot",DbType.Int32,false,false,true,true,false,"","IdMenuRoot");
 		protected readonly DbField foIdMenuItemParent= new DbField("IdMenuItemParent",DbType.Int32,false,false,true,true,false,"","IdMenuItemParent");
 		protected readonly DbField foMenuName= new DbField("MenuName",DbType.String,false,false,true,true,false,"","MenuName");
