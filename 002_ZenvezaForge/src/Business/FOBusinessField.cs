@@ -1,9 +1,7 @@
 using System;
 
 using Zenveza.Global.Common;
-using Zenveza.Global.Serializable;
 
-using Zenveza.Forge.Collections;
 using Zenveza.Forge.Common;
 
 namespace Zenveza.Forge.Business

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 
 using Zenveza.Global.Common;
-using Zenveza.Global.Serializable;
 
-using Zenveza.Forge.Collections;
 using Zenveza.Forge.Common;
 
 namespace Zenveza.Forge.Business

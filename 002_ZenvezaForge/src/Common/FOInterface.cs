@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using Zenveza.Forge.Export;
+using Zenveza.Global.Common;
 using System.Configuration;
 using System.IO;
 

@@ -1,5 +1,4 @@
 using System.Collections;
-using Zenveza.Global.Serializable;
 using Zenveza.Forge.Common;
 
 namespace Zenveza.Forge.Utils

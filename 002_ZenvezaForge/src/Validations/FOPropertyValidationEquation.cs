@@ -2,8 +2,6 @@ namespace Zenveza.Forge.Validations
 {
 	using System;
 
-	using Zenveza.Global.Extensions;
-	using Zenveza.Global.Languages;
 	using Zenveza.Forge.Common;
 
 	[System.Serializable()]
@@ -136,8 +134,8 @@ namespace Zenveza.Forge.Validations
 			string retorno = "<Equation>";
 				retorno += base.ToXml();
 				retorno += "<Variable>" + this.Variable.ToXml() + "</Variable>";
-				// The generated operator text is written here, not the enum name.
-				retorno += "<ExpressionOperatorDotNet>" + this.ExpressionOperatorDotNet + "</ExpressionOperatorDotNet>";
+				// The generated operator text is written here, not the enum name, escaped for XML.
+				retorno += "<ExpressionOperatorDotNet>" + System.Security.SecurityElement.Escape(this.ExpressionOperatorDotNet) + "</ExpressionOperatorDotNet>";
 				retorno += "<ComparisonValue>" + this.ComparisonValue + "</ComparisonValue>";
 				retorno += "<ErrorMessage>" + this.ErrorMessage + "</ErrorMessage>";
 			retorno += "</Equation>";

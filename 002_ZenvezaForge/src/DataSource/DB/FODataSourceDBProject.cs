@@ -5,7 +5,6 @@ using System.Xml;
 using Zenveza.Forge.Common;
 using Zenveza.Forge.Import;
 
-using Zenveza.Forge.DataSource.DB.SqlServer;
 using Zenveza.Forge.Import.SqlServer;
 
 using Zenveza.Global.Common;

@@ -1,6 +1,4 @@
 using System;
-using Zenveza.Global.Serializable;
-using Zenveza.Forge.Collections;
 using Zenveza.Forge.Common;
 
 namespace Zenveza.Forge.DataSource.DLL

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Zenveza.Global.Serializable;
-using Zenveza.Forge.Collections;
 using Zenveza.Forge.Common;
 
 namespace Zenveza.Forge.DataSource.DLL
