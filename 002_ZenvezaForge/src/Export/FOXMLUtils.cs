@@ -22,8 +22,8 @@ namespace Zenveza.Forge.Export
 			XmlDocument xmldoc = new XmlDocument();
 			xmldoc.XmlResolver = null;
 			xmldoc.LoadXml(xmlContents);
-			// The stylesheet path is turned into a file URI.
-			tr.Load(@"file:///" + xslPath);
+			// A relative stylesheet path is read from the current directory.
+			tr.Load(xslPath);
 			XmlReaderSettings readerSettings = new XmlReaderSettings();
 			readerSettings.DtdProcessing = DtdProcessing.Parse;
 			readerSettings.XmlResolver = null;
