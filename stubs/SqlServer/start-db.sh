@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Stands in for the SQL Server instance that holds ZenvezaDb: starts Debian's PostgreSQL
 # (apt package postgresql), makes the role and database if missing, and loads a clean schema
-# dbo (SqlServerFunctions.sql, then 001_ZenvezaBase/Database/ZenvezaDb.sql). Run as root; reruns
+# dbo (SqlServerFunctions.sql, then 001_ZenvezaBase/Database/ZenvezaDb.sql, then the Forge's
+# catalog view VwForgeTables.sql). Run as root; reruns
 # give a clean database. The "ZenvezaDb" connection string points here:
 #   Host=127.0.0.1;Port=5432;Database=zenveza;Username=zenveza;Password=zenveza
 set -euo pipefail
@@ -51,6 +52,7 @@ PGPASSWORD="$db_pass" psql -X -q -w -v ON_ERROR_STOP=1 -h 127.0.0.1 -p "$port" -
     -c "SET client_min_messages = warning" \
     -c "DROP SCHEMA IF EXISTS dbo CASCADE" \
     -f "$here/SqlServerFunctions.sql" \
-    -f "$root/001_ZenvezaBase/Database/ZenvezaDb.sql" </dev/null
+    -f "$root/001_ZenvezaBase/Database/ZenvezaDb.sql" \
+    -f "$here/VwForgeTables.sql" </dev/null
 
 echo "start-db.sh: PostgreSQL $version on 127.0.0.1:$port, database $db_name loaded"

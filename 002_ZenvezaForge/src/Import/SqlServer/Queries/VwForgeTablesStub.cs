@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Zenveza.Global.Common;
 using Zenveza.Global.Data.Db;
 
@@ -6,7 +7,7 @@ namespace Zenveza.Forge.Import.SqlServer.Queries
 {
     /// <summary>
     /// One row of the view "VwForgeTables" over the catalog of the imported database: one column
-    /// of one table or view, with its type and key facts.
+    /// of one user table, with its type and key facts.
     /// </summary>
     [Serializable]
     public class VwForgeTablesStub : DbConnector
@@ -56,7 +57,17 @@ namespace Zenveza.Forge.Import.SqlServer.Queries
         }
 
         /// <summary>
-        /// The object id of the table or view.
+        /// The columns of the tables of one schema, or of all schemas when schemaName is null.
+        /// </summary>
+        public static VwForgeTablesStub[] ListEntity(string schemaName)
+        {
+            VwForgeTablesStub query = new VwForgeTablesStub();
+            query.foSchemaName.Value = schemaName;
+            return query.GetEntityInstancesList(query.foSchemaName).Cast<VwForgeTablesStub>().ToArray();
+        }
+
+        /// <summary>
+        /// The object id of the table.
         /// </summary>
         public int TableId
         {
@@ -71,7 +82,7 @@ namespace Zenveza.Forge.Import.SqlServer.Queries
         }
 
         /// <summary>
-        /// The name of the table or view.
+        /// The name of the table.
         /// </summary>
         public string ObjectName
         {
