@@ -53,6 +53,7 @@ PGPASSWORD="$db_pass" psql -X -q -w -v ON_ERROR_STOP=1 -h 127.0.0.1 -p "$port" -
     -c "DROP SCHEMA IF EXISTS dbo CASCADE" \
     -f "$here/SqlServerFunctions.sql" \
     -f "$root/001_ZenvezaBase/Database/ZenvezaDb.sql" \
+    -f "$root/001_ZenvezaBase/Database/ZenvezaData.sql" \
     -f "$here/VwForgeTables.sql" </dev/null
 
 echo "start-db.sh: PostgreSQL $version on 127.0.0.1:$port, database $db_name loaded"

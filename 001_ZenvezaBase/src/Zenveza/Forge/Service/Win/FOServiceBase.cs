@@ -10,7 +10,6 @@ using Zenveza.Global.Data;
 using System.Data.SqlClient;
 using Zenveza.Global.Business;
 using Zenveza.Global.Common;
-using Zenveza.Global.Screen.Application;
 using Zenveza.Global.Utils;
 using Zenveza.Base.Dal;
 using Zenveza.Base.Dal.dbo;
