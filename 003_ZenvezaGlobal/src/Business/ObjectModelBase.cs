@@ -34,10 +34,10 @@ namespace Zenveza.Global.Business
         {
             get
             {
-                if (Validator != null)
+                if (_validator != null)
                 {
-                    Validator.ValidateModel(this);
-                    return !Validator.HasErrors;
+                    _validator.ValidateModel(this);
+                    return !_validator.HasErrors;
                 }
                 else
                 {
@@ -48,8 +48,8 @@ namespace Zenveza.Global.Business
 
         public virtual string[] GetErrors()
         {
-            if (Validator != null)
-                return Validator.ValidationErrors;
+            if (_validator != null)
+                return _validator.ValidationErrors;
             return new string[0];
         }
 

@@ -18,7 +18,7 @@ namespace Zenveza.Global.Common
                 string xml = GetTabs(tabCount) + "<" + obj.GetType().Name + ">\r\n";
 
                 PropertyInfo[] properties = obj.GetType().GetProperties();
-                foreach (var pi in properties.Where(item => !item.GetGetMethod().IsStatic))
+                foreach (var pi in properties.Where(item => !item.GetGetMethod().IsStatic && item.GetIndexParameters().Length == 0))
                 {
                     if (pi.PropertyType.IsSerializable && !(pi.PropertyType is IEnumerable))
                     {

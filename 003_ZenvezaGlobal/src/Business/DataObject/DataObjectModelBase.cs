@@ -52,7 +52,7 @@ namespace Zenveza.Global.Business.DataObject
         public override OperationResult Save()
         {
             var result = new OperationResult();
-            if ((Validator == null) || Validator.ValidateModel(this))
+            if (IsValid)
             {
                 foreach (DataConnector dataObject in DataObjects)
                 {
@@ -61,7 +61,7 @@ namespace Zenveza.Global.Business.DataObject
             }
             else
             {
-                result.AddErrorRange(Validator.ValidationErrors);
+                result.AddErrorRange(GetErrors());
             }
             return result;
         }
@@ -100,7 +100,7 @@ namespace Zenveza.Global.Business.DataObject
         public override OperationResult Remove()
         {
             var result = new OperationResult();
-            if ((Validator == null) || Validator.ValidateModel(this))
+            if (IsValid)
             {
                 if (DataObjects.Count > 0)
                 {
@@ -123,7 +123,7 @@ namespace Zenveza.Global.Business.DataObject
             }
             else
             {
-                result.AddErrorRange(Validator.ValidationErrors);
+                result.AddErrorRange(GetErrors());
             }
             return result;
         }

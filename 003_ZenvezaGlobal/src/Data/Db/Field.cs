@@ -195,12 +195,12 @@ namespace Zenveza.Global.Data.Db
                 if (!(_fieldValue is byte[] && value is byte[] && !((byte[])_fieldValue).SequenceEqual((byte[])value)))
                     if ((_fieldValue != null && _fieldValue != DBNull.Value) || value == null || value == DBNull.Value)
                         unchanged = (_fieldValue == null || value == null || _fieldValue is byte[] || value is byte[] || _fieldValue.Equals(value)) && (_fieldValue == null || (value != null && value != DBNull.Value));
-                // On a change, the previous value is kept as the original so ResetChanges can
-                // restore it.
+                // On the first change since the last commit, the previous value is kept as the
+                // original so ResetChanges can restore it.
                 if (!unchanged)
                 {
+                    if (!HasChanged) _originalFieldValue = _fieldValue;
                     HasChanged = true;
-                    _originalFieldValue = _fieldValue;
                 }
                 // Assigning DBNull always marks the field changed, even when the value was already
                 // DBNull.
@@ -320,10 +320,10 @@ namespace Zenveza.Global.Data.Db
         /// </summary>
         public virtual void ResetChanges()
         {
-            // Restores the value held before the last recorded change; if nothing was recorded,
-            // the value becomes null.
+            // Restores the value held before the first recorded change; an unchanged field keeps
+            // its value.
+            if (_hasChanged) _fieldValue = _originalFieldValue;
             _hasChanged = false;
-            _fieldValue = _originalFieldValue;
             _originalFieldValue = null;
         }
         /// <summary>
