@@ -60,6 +60,27 @@ namespace Zenveza.Tests.Forge
             Assert.Same(name, node.Properties.Cast<FOProperty>().Single());
         }
 
+        // F2 from another folder: a reference that lies beside the imported assembly is found there.
+        [Fact]
+        public void ImportFindsAReferenceBesideTheAssembly()
+        {
+            Directory.CreateDirectory(publishPath);
+            string basePath = Compile("ImportBase", "public class Shape { }");
+            string derivedPath = Compile("ImportDerived", "public class Square : Shape { }", basePath);
+
+            FOReference reference = AssemblyImporter.CreateFOReference(new FODataSourceDLLProject(new FOSolution("Beside"), "Lib"), derivedPath);
+
+            Assert.Contains("ImportBase", reference.Assemblies.Select(a => a.Assembly.GetName().Name));
+        }
+
+        private string Compile(string name, string code, params string[] references)
+        {
+            var options = new System.CodeDom.Compiler.CompilerParameters(references, Path.Combine(publishPath, name + ".dll"));
+            var results = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(options, code);
+            Assert.False(results.Errors.HasErrors);
+            return options.OutputAssembly;
+        }
+
         private FOInterface NewShape()
         {
             var project = new FOLibraryProject(new FOSolution("Draw") { PublishPath = publishPath }, "Shapes", "Draw.Shapes");

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using Zenveza.Forge.Common;
@@ -35,20 +36,28 @@ namespace Zenveza.Forge.Import.Dll
             AssemblyName[] rootReferencedAssemblies = rootAssembly.GetReferencedAssemblies();
             foreach (AssemblyName assemblyName in rootReferencedAssemblies)
             {
-                fileReference.Assemblies.Add(LoadAssembly(assemblyName));
+                fileReference.Assemblies.Add(LoadAssembly(assemblyName, Path.GetDirectoryName(filePath)));
             }
 
             return fileReference;
         }
 
-        static FOAssembly LoadAssembly(AssemblyName assemblyName)
+        static FOAssembly LoadAssembly(AssemblyName assemblyName, string folder)
         {
             if (assemblies.Contains(assemblyName))
                 return assemblies[assemblyName] as FOAssembly;
 
-            // Assembly.Load throws when a reference cannot be resolved, and that failure ends the
-            // whole import.
-            Assembly assembly = Assembly.Load(assemblyName);
+            // A reference the loader cannot resolve is looked for beside the imported assembly;
+            // when it is not there either, that failure ends the whole import.
+            Assembly assembly;
+            try
+            {
+                assembly = Assembly.Load(assemblyName);
+            }
+            catch (FileNotFoundException)
+            {
+                assembly = Assembly.LoadFrom(Path.Combine(folder, assemblyName.Name + ".dll"));
+            }
 
             FOAssembly asm = new FOAssembly(assembly);
 
