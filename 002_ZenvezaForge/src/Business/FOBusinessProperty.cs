@@ -1,12 +1,13 @@
 using System;
 using Zenveza.Forge.Common;
 using Zenveza.Forge.DataSource;
+using Zenveza.Forge.DataSource.DB;
 
 namespace Zenveza.Forge.Business
 {
     /// <summary>
     /// A property of a business class; mapped from a data-source property it reads and writes
-    /// that property.
+    /// that property, or only reads it when the column is an identity.
     /// </summary>
     [Serializable]
     public class FOBusinessProperty : FOProperty
@@ -44,7 +45,7 @@ namespace Zenveza.Forge.Business
 
         /// <summary>
         /// Gets the component in Xml format; a data-bound property names the class and property it
-        /// is bound to.
+        /// is bound to, and whether that column is an identity.
         /// </summary>
         public override string ToXml()
         {
@@ -57,6 +58,8 @@ namespace Zenveza.Forge.Business
                 xml += "<Name>" + this.DataBoundProperty.Name + "</Name>";
                 xml += "<ClassName>" + this.DataBoundProperty.ParentClass.Name + "</ClassName>";
                 xml += "<ClassVariableName>" + this.DataBoundProperty.ParentClass.VariableName + "</ClassVariableName>";
+                FODataSourceDBProperty column = this.DataBoundProperty as FODataSourceDBProperty;
+                xml += "<IsIdentity>" + (column != null && column.IsIdentity).ToString().ToLower() + "</IsIdentity>";
                 xml += "</DataBoundProperty>";
             }
 

@@ -136,8 +136,8 @@ namespace Zenveza.Forge.Validations
 				retorno += "<Variable>" + this.Variable.ToXml() + "</Variable>";
 				// The generated operator text is written here, not the enum name, escaped for XML.
 				retorno += "<ExpressionOperatorDotNet>" + System.Security.SecurityElement.Escape(this.ExpressionOperatorDotNet) + "</ExpressionOperatorDotNet>";
-				retorno += "<ComparisonValue>" + this.ComparisonValue + "</ComparisonValue>";
-				retorno += "<ErrorMessage>" + this.ErrorMessage + "</ErrorMessage>";
+				retorno += "<ComparisonValue>" + System.Security.SecurityElement.Escape(this.ComparisonValue) + "</ComparisonValue>";
+				retorno += "<ErrorMessage>" + System.Security.SecurityElement.Escape(this.ErrorMessage) + "</ErrorMessage>";
 			retorno += "</Equation>";
 
 			return retorno;

@@ -22,7 +22,7 @@ namespace Zenveza.Global.Common
                 {
                     if (pi.PropertyType.IsSerializable && !(pi.PropertyType is IEnumerable))
                     {
-                        xml = xml + (GetTabs(tabCount + 1) + "<" + pi.Name + ">" + pi.GetValue(obj, null) + "</" + pi.Name + ">\r\n");
+                        xml = xml + (GetTabs(tabCount + 1) + "<" + pi.Name + ">" + System.Security.SecurityElement.Escape(System.Convert.ToString(pi.GetValue(obj, null))) + "</" + pi.Name + ">\r\n");
                     }
                     else if (typeof(IEnumerable).IsAssignableFrom(pi.PropertyType))
                     {

@@ -73,8 +73,8 @@ namespace Zenveza.Tests.Forge
             Assert.Empty(invoice.ExternalReferences);
         }
 
-        // F4: a business class mapped from a table writes its four files; a second run keeps the
-        // class and its validator and writes the stubs again.
+        // F4: a business class mapped from a table writes its four files, its identity key read-only;
+        // a second run keeps the class and its validator and writes the stubs again.
         [Fact]
         public void BusinessClassIsForgedFromATableAndItsStubsRewritten()
         {
@@ -98,6 +98,9 @@ namespace Zenveza.Tests.Forge
                 string stub = File.ReadAllText(written[2]);
                 Assert.Contains("public abstract class CustomerStub : DataObjectModelBase", stub);
                 Assert.Contains("get { return this.foDBCustomer.name; }", stub);
+                Assert.Contains("set { this.foDBCustomer.name = value; }", stub);
+                Assert.Contains("get { return this.foDBCustomer.idcustomer; }", stub);
+                Assert.DoesNotContain("this.foDBCustomer.idcustomer = value", stub);
                 Assert.Contains("class CustomerValidator : global::Shop.Core.Sales.Validator.Stub.CustomerStubValidator", File.ReadAllText(written[1]));
 
                 foreach (string path in written) File.WriteAllText(path, "// edited");

@@ -86,9 +86,11 @@ namespace Zenveza.Tests.Forge
             var rule = new Rule(rules, limit, FOPropertyValidationEquationOperator.Lesser);
             Assert.Same(rule, rules.Nodes.Cast<FONode>().Single());
             Assert.Equal(" < ", rule.ExpressionOperatorDotNet);
+            rule.ErrorMessage = "Limit must be < 150 & > 0";
             var xml = XElement.Parse(rule.ToXml());
             Assert.Equal(" < ", (string)xml.Element("ExpressionOperatorDotNet"));
             Assert.Equal("Limit", (string)xml.Element("Variable").Element("Name"));
+            Assert.Equal("Limit must be < 150 & > 0", (string)xml.Element("ErrorMessage"));
 
             Assert.Throws<InvalidCastException>(() => new Rule(rules, text, FOPropertyValidationEquationOperator.Equal));
         }

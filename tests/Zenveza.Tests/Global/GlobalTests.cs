@@ -140,13 +140,13 @@ namespace Zenveza.Tests.Global
             Assert.Equal(42, ObjectConverter.ToInt32(boxed));
             Assert.True(ObjectConverter.ToBoolean("true"));
 
-            var sample = new Sample { Id = 7, Name = "seven" };
-            Assert.Equal("{Id=7, Name=seven}", sample.ToString());
+            var sample = new Sample { Id = 7, Name = "Smith & Sons <Ltd>" };
+            Assert.Equal("{Id=7, Name=Smith & Sons <Ltd>}", sample.ToString());
 
             string xml = ObjectXmlSerializer.ToXml(sample);
             var doc = new XmlDocument();
             doc.LoadXml(xml);
-            Assert.Equal("seven", doc.SelectSingleNode("/Sample/Name").InnerText);
+            Assert.Equal("Smith & Sons <Ltd>", doc.SelectSingleNode("/Sample/Name").InnerText);
             Assert.Contains("\n  <Id>7</Id>", ObjectXmlSerializer.FormatXml(xml).Replace("\r", ""));
         }
 

@@ -2,7 +2,8 @@
 <!-- FOClass.CodeClassStub of a business class (FOBusinessClass.ToXml): Stub/NameStub.cs, forged
      again on every run. It derives from ParentClassName (ObjectModelBase, or DataObjectModelBase
      when data bound), names its validator and holds the properties: a data-bound property reads
-     and writes the column of its data-source class, any other keeps its own value. -->
+     and writes the column of its data-source class (an identity column it only reads), any other
+     keeps its own value. -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
   <xsl:output method="text" encoding="utf-8"/>
   <xsl:template match="/Class">
@@ -41,8 +42,8 @@ namespace <xsl:value-of select="FullNameSpace"/>.Stub
         <xsl:choose>
           <xsl:when test="DataBoundProperty">
         {
-            get { return this.<xsl:value-of select="DataBoundProperty/ClassVariableName"/>.<xsl:value-of select="DataBoundProperty/Name"/>; }
-            set { this.<xsl:value-of select="DataBoundProperty/ClassVariableName"/>.<xsl:value-of select="DataBoundProperty/Name"/> = value; }
+            get { return this.<xsl:value-of select="DataBoundProperty/ClassVariableName"/>.<xsl:value-of select="DataBoundProperty/Name"/>; }<xsl:if test="DataBoundProperty/IsIdentity != 'true'">
+            set { this.<xsl:value-of select="DataBoundProperty/ClassVariableName"/>.<xsl:value-of select="DataBoundProperty/Name"/> = value; }</xsl:if>
         }
 </xsl:when>
           <xsl:otherwise> { get; set; }

@@ -52,6 +52,11 @@ namespace Zenveza.Forge.DataSource.DB
             get { return true; }
         }
 
+        internal bool IsIdentity
+        {
+            get { return isIdentity; }
+        }
+
         internal bool IsForeignKey
         {
             get { return isForeignKey; }
