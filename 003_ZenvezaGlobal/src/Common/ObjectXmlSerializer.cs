@@ -20,15 +20,17 @@ namespace Zenveza.Global.Common
                 PropertyInfo[] properties = obj.GetType().GetProperties();
                 foreach (var pi in properties.Where(item => !item.GetGetMethod().IsStatic && item.GetIndexParameters().Length == 0))
                 {
-                    if (pi.PropertyType.IsSerializable && !(pi.PropertyType is IEnumerable))
+                    if (pi.PropertyType.IsSerializable && (pi.PropertyType == typeof(string) || !typeof(IEnumerable).IsAssignableFrom(pi.PropertyType)))
                     {
                         xml = xml + (GetTabs(tabCount + 1) + "<" + pi.Name + ">" + System.Security.SecurityElement.Escape(System.Convert.ToString(pi.GetValue(obj, null))) + "</" + pi.Name + ">\r\n");
                     }
                     else if (typeof(IEnumerable).IsAssignableFrom(pi.PropertyType))
                     {
                         xml = xml + GetTabs(tabCount + 1) + "<" + pi.Name + ">\r\n";
-                        foreach (object item in (IEnumerable)pi.GetValue(obj, null))
+                        foreach (object item in (IEnumerable)pi.GetValue(obj, null) ?? new object[0])
                         {
+                            // Text items, such as an owner's telephones, are written as values.
+                            if (item is string) xml += GetTabs(tabCount + 2) + "<String>" + System.Security.SecurityElement.Escape((string)item) + "</String>\r\n";
                             if (item.GetType().GetMethod("ToXml") == null) continue;
                             MethodInfo mi = item.GetType().GetMethod("ToXml");
                             xml += mi.Invoke(item, null);

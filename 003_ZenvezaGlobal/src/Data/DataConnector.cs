@@ -54,8 +54,10 @@ namespace Zenveza.Global.Data
         }
         public virtual void ResetChanges()
         {
-            FieldInfo[] fields = GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance);
-            foreach (var fi in fields.Where(fi => fi.FieldType == typeof(DbConnector)))
+            // Looks where HasChanged looks: the connector fields of the base class, of any
+            // DbConnector type, skipping those not set.
+            FieldInfo[] fields = (GetType().BaseType ?? GetType()).GetFields(BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (var fi in fields.Where(fi => typeof(DbConnector).IsAssignableFrom(fi.FieldType) && fi.GetValue(this) != null))
             {
                 ((DbConnector)fi.GetValue(this)).ResetChanges();
             }

@@ -55,7 +55,7 @@ namespace Zenveza.Global.Data
                     case PrimitiveTypes.String:
                         return CanConvertToString();
                     case PrimitiveTypes.Long:
-                        return _internalValue != null && CanConvertToInt();
+                        return _internalValue != null && CanConvertToLong();
                     case PrimitiveTypes.Object:
                         return _internalValue != DBNull.Value;
                     case PrimitiveTypes.ByteArray:
@@ -128,6 +128,19 @@ namespace Zenveza.Global.Data
             try
             {
                 value = Convert.ToInt32(_internalValue);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        private bool CanConvertToLong()
+        {
+            try
+            {
+                value = Convert.ToInt64(_internalValue);
                 return true;
             }
             catch (Exception)

@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Linq.Dynamic;
 using System.Threading;
 using System.Xml;
 using Xunit;
+using Zenveza.Base.Dal.dbo;
 using Zenveza.Global.Common;
+using Zenveza.Global.Data.Db;
 using Zenveza.Global.Structures;
 using Zenveza.Global.Utils.Security;
 
@@ -150,6 +153,34 @@ namespace Zenveza.Tests.Global
             Assert.Contains("\n  <Id>7</Id>", ObjectXmlSerializer.FormatXml(xml).Replace("\r", ""));
         }
 
+        /// <summary>
+        /// A row with two key fields, for the collection's lookup by key values.
+        /// </summary>
+        private class KeyedApplication : DBFO_Application
+        {
+            private readonly DbField foRevision = new DbField("Revision", DbType.Int32, true, false, true, true, false, "");
+
+            public KeyedApplication(int id, int revision)
+            {
+                foIdApplication.Value = id;
+                foRevision.Value = revision;
+            }
+        }
+
+        [Fact]
+        public void LongFieldsKeepValuesBeyondIntAndKeyLookupCountsEachKeyField()
+        {
+            var big = new DbField("Big", DbType.Int64, false, false, true, true, false, "");
+            big.Value = 5000000000L;
+            Assert.Equal(5000000000L, big.Value);
+
+            var rows = new DbConnectorCollection();
+            var row = new KeyedApplication(7, 7);
+            rows.Add(row);
+            Assert.Same(row, rows[new object[] { 7, 7 }]);
+            Assert.Null(rows[new object[] { 7, 8 }]);
+        }
+
         [Fact]
         public void CryptographyRoundTripsAndHashes()
         {
@@ -158,6 +189,7 @@ namespace Zenveza.Tests.Global
 
             Assert.NotEqual("pa55word", secret);
             Assert.Equal("pa55word", Cryptography.Decrypt(secret, key));
+            Assert.Equal("pa55word", Cryptography.Decrypt(Cryptography.Encrypt("pa55word", "secret"), "secret"));
             Assert.Equal(Cryptography.Hash("x"), Cryptography.Hash("x"));
             Assert.NotEqual(Cryptography.Hash("x"), Cryptography.Hash("y"));
             Assert.Equal(24, Convert.FromBase64String(Cryptography.CreateSalt(24)).Length);

@@ -48,6 +48,7 @@ namespace Zenveza.Global.Data.Db
         private DbField[] ruid;
 
         private static IDbCommand cmd;
+        private static readonly object commandLock = new object();
         protected IDbConnection _Connection;
 
         #endregion
@@ -342,11 +343,15 @@ namespace Zenveza.Global.Data.Db
         // Command
         public IDbCommand GetCommand()
         {
-            while (cmd != null)
+            // One caller at a time waits for and claims the shared command.
+            lock (commandLock)
             {
-                Thread.Sleep(20);
+                while (cmd != null)
+                {
+                    Thread.Sleep(20);
+                }
+                cmd = Connection.CreateCommand();
             }
-            cmd = Connection.CreateCommand();
 
             lock (cmd)
             {
@@ -419,7 +424,9 @@ namespace Zenveza.Global.Data.Db
             {
                 _Command.Dispose();
             }
-            cmd = null;
+            // Releases the shared command only when it is the one given, so a late reset does not
+            // free another caller's command.
+            Interlocked.CompareExchange(ref cmd, null, _Command);
         }
 
         // Connection
@@ -445,7 +452,7 @@ namespace Zenveza.Global.Data.Db
                     }
                     else if (!HandlePooling)
                     {
-                        conn = _Connection;
+                        conn = _Connection ?? (_Connection = NewConnectionObject);
                     }
 
                     // Opens only when the connection is not already open or busy. If an error
@@ -513,7 +520,8 @@ namespace Zenveza.Global.Data.Db
             {
                 lock (entity.Connection)
                 {
-                    lock (entity.Transaction)
+                    // A transaction that could not begin was reported; the save then runs without it.
+                    lock (entity.Transaction ?? (object)entity)
                     {
                         result = entity.Save();
                         if (result.HasErrors)
@@ -553,8 +561,8 @@ namespace Zenveza.Global.Data.Db
         }
 
         /// <summary>
-        /// Commits when true, rolls back when false. Failures of commit or rollback are swallowed,
-        /// and the pooled transaction is always cleared afterwards.
+        /// Commits when true, rolls back when false. Failures of commit or rollback are reported
+        /// through the Error event, and the pooled transaction is always cleared afterwards.
         /// </summary>
         public virtual void CommitTransaction(bool commit)
         {
@@ -566,7 +574,11 @@ namespace Zenveza.Global.Data.Db
                         if (commit) _Transaction.Commit();
                         else _Transaction.Rollback();
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        OnError(null, ex);
+                        Log.Debug("Transaction error: ", ex);
+                    }
 
                     _Transaction = null;
                 }
@@ -857,19 +869,19 @@ namespace Zenveza.Global.Data.Db
         protected virtual DbConnector[] ListIdFieldsOnly(
             IEnumerable<DbField> WhereClauseFields)
         {
-            return GetEntityInstancesList(Fields.Where(item => item.IsForeignKey || item.IsPrimaryKey), WhereClauseFields.ToArray());
+            return GetEntityInstancesList(Fields.Where(item => item.IsForeignKey || item.IsPrimaryKey).ToArray(), WhereClauseFields.ToArray());
         }
 
         protected virtual DbConnector[] GetEntityInstancesList(params DbField[] WhereClauseFields
             )
         {
-            return GetEntityInstancesList(Fields, WhereClauseFields.ToArray());
+            return GetEntityInstancesList(Fields.ToArray(), WhereClauseFields.ToArray());
         }
 
         protected virtual DbConnector[] GetEntityInstancesList(IEnumerable<DbField> WhereClauseFields
             )
         {
-            return GetEntityInstancesList(Fields, WhereClauseFields.ToArray());
+            return GetEntityInstancesList(Fields.ToArray(), WhereClauseFields.ToArray());
         }
 
         protected virtual DbConnector[] GetEntityInstancesList(IEnumerable<DbField> WhereClauseFields,
@@ -880,7 +892,7 @@ namespace Zenveza.Global.Data.Db
 
         /// <summary>
         /// Runs the select with an AND filter. An error is reported and an empty array returned,
-        /// except for one rollback error, which waits a second and retries with all fields.
+        /// except for one rollback error, which waits a second and retries with the same filter.
         /// </summary>
         protected virtual DbConnector[] GetEntityInstancesList(DbField[] fieldsToLoad, params DbField[] WhereClauseFields
             )
@@ -898,6 +910,8 @@ namespace Zenveza.Global.Data.Db
                 }
                 catch (Exception ex)
                 {
+                    // Frees the shared command the failed statement held, so later calls can run.
+                    ResetCommand(command);
                     OnError(null, ex);
                     if (ex.Message.ToLower().Equals("The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.".ToLower()))
                     {
@@ -927,6 +941,8 @@ namespace Zenveza.Global.Data.Db
                 }
                 catch (Exception ex)
                 {
+                    // Frees the shared command the failed statement held, so later calls can run.
+                    ResetCommand(command);
                     OnError(null, ex);
                     if (ex.Message.ToLower().Equals("The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.".ToLower()))
                     {
@@ -1049,7 +1065,7 @@ namespace Zenveza.Global.Data.Db
                                 dr.Close();
                                 dr.Dispose();
                             }
-                            dr = Command.ExecuteReader();
+                            break;
                         }
                     }
 
@@ -1335,9 +1351,9 @@ namespace Zenveza.Global.Data.Db
 
                         Command.CommandText = CreateInsertCommandText(Command, Fields.ToArray());
 
-                        // An insert with no insertable values lacks "VALUES" and is skipped.
+                        // An insert with no insertable values has no parameters and is skipped.
                         // Changes are still marked committed.
-                        if (Command.CommandText.IndexOf("VALUES") > -1)
+                        if (Command.Parameters.Count > 0)
                         {
                             Command.CommandType = CommandType.Text;
 
@@ -1352,16 +1368,17 @@ namespace Zenveza.Global.Data.Db
 
                             _isNew = false;
 
-                            // The identity result is not checked, so a failed read leaves the
-                            // identity field unset while the insert still reports success.
+                            // A failed identity read fails the insert: the row counts as new again
+                            // and the local transaction is rolled back.
                             if (HasIdentityField)
                             {
                                 // Get and assign the identity field
-                                GetIdentityValue();
+                                result.AddError(GetIdentityValue());
+                                _isNew = result.HasErrors;
                             }
                         }
 
-                        if (trans != null) CommitTransaction(true);
+                        if (trans != null) CommitTransaction(!result.HasErrors);
                         CommitChanges();
                     }
                     catch (Exception e)

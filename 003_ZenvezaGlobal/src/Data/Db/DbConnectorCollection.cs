@@ -55,19 +55,20 @@ namespace Zenveza.Global.Data.Db
                         htKeys = new Hashtable();
                         foreach (DbField field in connector.Ruid)
                         {
-                            foreach (object objKey in Ruid)
+                            for (int i = 0; i < Ruid.Length; i++)
                             {
+                                object objKey = Ruid[i];
                                 // A key value counts only when its runtime type equals the stored
-                                // value's type, so an int 5 never matches a long 5; duplicate key
-                                // values are counted once because they are keyed in a hashtable.
-                                if (objKey != null && field.InternalValue != null && objKey.GetType() == field.InternalValue.GetType() && !htKeys.ContainsKey(objKey) && objKey.Equals(field.Value))
+                                // value's type, so an int 5 never matches a long 5; each lookup
+                                // position matches one key field, so equal values count apart.
+                                if (objKey != null && field.InternalValue != null && objKey.GetType() == field.InternalValue.GetType() && !htKeys.ContainsKey(i) && objKey.Equals(field.Value))
                                 {
-                                    htKeys.Add(objKey, objKey);
+                                    htKeys.Add(i, objKey);
+                                    break;
                                 }
                             }
-                            // This check sits inside the field loop, so it can return before every
-                            // key field has been compared, once the distinct matched values reach
-                            // the lookup length.
+                            // Each key field matches at most one lookup value, so the count reaches
+                            // the lookup length only once every key field has matched.
                             if (htKeys.Count == Ruid.Length)
                                 return connector;
                         }

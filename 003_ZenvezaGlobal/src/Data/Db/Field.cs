@@ -98,8 +98,8 @@ namespace Zenveza.Global.Data.Db
         /// <returns>A <see cref="PrimitiveTypes"/> type where this <see cref="System.Data.DbType"/> type was mapped.</returns>
         private static PrimitiveTypes GetInternalType(DbType DataType)
         {
-            // Several database types fold into one internal type, for example Int16, Int32 and
-            // Int64 all map to Int, while UInt64 maps to Long; unlisted types fall back to Object.
+            // Several database types fold into one internal type, for example Int16 and Int32 map
+            // to Int, while Int64, UInt32 and UInt64 map to Long; unlisted types fall back to Object.
             switch (DataType)
             {
                 case DbType.AnsiString:
@@ -133,7 +133,7 @@ namespace Zenveza.Global.Data.Db
                 case DbType.Int32:
                     return PrimitiveTypes.Int;
                 case DbType.Int64:
-                    return PrimitiveTypes.Int;
+                    return PrimitiveTypes.Long;
                 case DbType.Object:
                     return PrimitiveTypes.Object;
                 case DbType.SByte:
@@ -149,7 +149,7 @@ namespace Zenveza.Global.Data.Db
                 case DbType.UInt16:
                     return PrimitiveTypes.Int;
                 case DbType.UInt32:
-                    return PrimitiveTypes.Int;
+                    return PrimitiveTypes.Long;
                 case DbType.UInt64:
                     return PrimitiveTypes.Long;
                 case DbType.VarNumeric:

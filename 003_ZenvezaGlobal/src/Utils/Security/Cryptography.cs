@@ -41,6 +41,17 @@ namespace Zenveza.Global.Utils.Security
             return encoding.GetBytes(pInput);
         }
 
+        /// <summary>
+        /// A password whose UTF-8 length is a key size (16, 24 or 32 bytes) is the key itself; any
+        /// other password is turned into a 32-byte key by PBKDF2.
+        /// </summary>
+        private static byte[] Convert2Key(string password)
+        {
+            byte[] key = Convert2ByteArray(password);
+            if (key.Length == 16 || key.Length == 24 || key.Length == 32) return key;
+            return new Rfc2898DeriveBytes(password, Convert2ByteArray(RijndaelIV), 10000).GetBytes(32);
+        }
+
         public static string Encrypt(string pString, string password)
         {
             return Encrypt(pString, password, RijndaelIV);
@@ -82,7 +93,7 @@ namespace Zenveza.Global.Utils.Security
                 byte[] encryptedBytes = Convert.FromBase64String(pEncryptedString);
 
                 // 文字列で渡されたKeyとIVをバイト配列に変換する
-                ICryptoTransform decryptor = rijndael.CreateDecryptor(Convert2ByteArray(pRijndaelKEY), Convert2ByteArray(pRijndaelIV));
+                ICryptoTransform decryptor = rijndael.CreateDecryptor(Convert2Key(pRijndaelKEY), Convert2ByteArray(pRijndaelIV));
 
                 //メモリストリームのインスタンスを生成
                 var inMemory = new MemoryStream(encryptedBytes);
@@ -112,7 +123,7 @@ namespace Zenveza.Global.Utils.Security
             // 対称暗号化ライブラリのインスタンス作成
             var rijndael = new RijndaelManaged();
             // 作成されたインスタンスにKeyとIVを設定する
-            ICryptoTransform encryptor = rijndael.CreateEncryptor(Convert2ByteArray(pRijndaelKEY), Convert2ByteArray(pRijndaelIV));
+            ICryptoTransform encryptor = rijndael.CreateEncryptor(Convert2Key(pRijndaelKEY), Convert2ByteArray(pRijndaelIV));
             // ---------暗号化ストリーム生成---------------
             // メモリストリーム生成
             var inMemoryCpt = new MemoryStream();
@@ -144,7 +155,7 @@ namespace Zenveza.Global.Utils.Security
             // 対称暗号化ライブラリのインスタンス作成
             var rijndael = new RijndaelManaged();
             // 作成されたインスタンスにKeyとIVを設定する
-            ICryptoTransform encryptor = rijndael.CreateEncryptor(Convert2ByteArray(pRijndaelKEY), Convert2ByteArray(pRijndaelIV));
+            ICryptoTransform encryptor = rijndael.CreateEncryptor(Convert2Key(pRijndaelKEY), Convert2ByteArray(pRijndaelIV));
             // ---------暗号化ストリーム生成---------------
             // メモリストリーム生成
             var inMemoryCpt = new MemoryStream();
@@ -178,7 +189,7 @@ namespace Zenveza.Global.Utils.Security
                 // 対称暗号化ライブラリのインスタンス作成
                 var rijndael = new RijndaelManaged();
                 // 作成されたインスタンスにKeyとIVを設定する
-                ICryptoTransform dencryptor = rijndael.CreateDecryptor(Convert2ByteArray(pRijndaelKEY), Convert2ByteArray(pRijndaelIV));
+                ICryptoTransform dencryptor = rijndael.CreateDecryptor(Convert2Key(pRijndaelKEY), Convert2ByteArray(pRijndaelIV));
                 // ---------暗号化ストリーム生成---------------
                 // メモリストリーム生成
                 var inMemoryCpt = new MemoryStream(pEncryptedString);

@@ -1,12 +1,14 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Xml;
 using Xunit;
 using Zenveza.Base.Business;
 using Zenveza.Base.Dal.dbo;
 using Zenveza.Global.Business;
 using Zenveza.Global.Common;
+using Zenveza.Global.Data;
 using Zenveza.Global.Data.Db;
 
 namespace Zenveza.Tests.Base.Data
@@ -27,6 +29,31 @@ namespace Zenveza.Tests.Base.Data
             {
                 AppName = part;
                 return ListEntityByLike(Fields.ToArray(), foAppName).Cast<DBFO_Application>().ToArray();
+            }
+
+            public DBFO_Application[] WithName(string name)
+            {
+                AppName = name;
+                AppDescription = "not a filter";
+                return GetEntityInstancesList(foAppName).Cast<DBFO_Application>().ToArray();
+            }
+
+            public DbConnector[] Query(string text)
+            {
+                IDbCommand command = GetCommand();
+                command.CommandText = text;
+                return GetEntityInstancesList(command);
+            }
+        }
+
+        /// <summary>
+        /// A row whose connection can never open.
+        /// </summary>
+        public class UnreachableApplication : DBFO_Application
+        {
+            public override string ConnectionString
+            {
+                get { return "Host=127.0.0.1;Port=1;Database=zenveza;Username=zenveza;Password=zenveza"; }
             }
         }
 
@@ -69,6 +96,37 @@ namespace Zenveza.Tests.Base.Data
 
             DataSet data = probe.ExecuteDataset("SELECT IdApplication, AppName FROM \"dbo\".\"FO_Application\"");
             Assert.Contains(tag + "-alpha", data.Tables[0].Rows.Cast<DataRow>().Select(item => (string)item[1]));
+
+            Assert.Equal(tag + "-alpha", new SearchableApplication().WithName(tag + "-alpha").Single().AppName);
+            Assert.Equal(2, new SearchableApplication { HandlePooling = false }.WithNameLike(tag).Length);
+            // A query whose columns do not fit the row loads nothing, and ends.
+            Task<DbConnector[]> query = Task.Run(() => new SearchableApplication().Query("SELECT IdApplication FROM \"dbo\".\"FO_Application\""));
+            Assert.True(query.Wait(10000));
+            Assert.Empty(query.Result);
+        }
+
+        [Fact]
+        public void InsertWithNothingToInsertIsSkippedAndAnUnopenedConnectionFailsTheSave()
+        {
+            DBFO_Language empty = new DBFO_Language();
+            Assert.False(empty.Save().HasErrors);
+            Assert.True(empty.IsNew);
+
+            List<string> seen = new List<string>();
+            ErrorEventHandler handler = (sender, e, ex, treatedMessage) => seen.Add(treatedMessage);
+            OperationResult result;
+            DbConnector.Error += handler;
+            try
+            {
+                result = DbConnector.HandleSaveInTransaction(new UnreachableApplication { AppName = BaseJobsTests.Unique("unreachable") });
+            }
+            finally
+            {
+                DbConnector.Error -= handler;
+            }
+
+            Assert.True(result.HasErrors);
+            Assert.NotEmpty(seen);
         }
 
         [Fact]
@@ -97,6 +155,9 @@ namespace Zenveza.Tests.Base.Data
             loaded.ResetChanges();
 
             Assert.False(loaded.HasChanged);
+            loaded.AppName = "third edit";
+            ((DataConnector)loaded).ResetChanges();
+            Assert.False(((DataConnector)loaded).HasChanged);
             Assert.Equal(saved.AppName, loaded.AppName);
             Assert.Equal(saved.AppDescription, loaded.AppDescription);
             Assert.Equal(saved.IdApplication, loaded.IdApplication);
@@ -147,6 +208,8 @@ namespace Zenveza.Tests.Base.Data
             FO_ApplicationOwner copy = (FO_ApplicationOwner)ObjectModelBase.Load(snapshot);
 
             Assert.Equal("Zenveza Porto geral@example.org", copy.Name + " " + copy.City + " " + copy.Emails.Single());
+            xml.LoadXml(owner.ToXml());
+            Assert.Equal("geral@example.org", xml.SelectSingleNode("/FO_ApplicationOwner/Emails/String").InnerText);
         }
     }
 }

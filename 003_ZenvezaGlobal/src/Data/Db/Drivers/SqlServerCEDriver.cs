@@ -49,15 +49,15 @@ namespace Zenveza.Global.Data.Db.Drivers
 
         public override void SetDataType(System.Data.DbType dbType, IDataParameter param)
         {
-            // Binary, Byte, Object and SByte all map to Image; every other type uses the base
-            // mapping.
+            // Binary, Object and SByte map to Image, Byte to TinyInt; every other type uses the
+            // base mapping.
             switch (dbType)
             {
                 case System.Data.DbType.Binary:
                     ((SqlCeParameter)param).SqlDbType = SqlDbType.Image;
                     break;
                 case System.Data.DbType.Byte:
-                    ((SqlCeParameter)param).SqlDbType = SqlDbType.Image;
+                    ((SqlCeParameter)param).SqlDbType = SqlDbType.TinyInt;
                     break;
                 case System.Data.DbType.Object:
                     ((SqlCeParameter)param).SqlDbType = SqlDbType.Image;
