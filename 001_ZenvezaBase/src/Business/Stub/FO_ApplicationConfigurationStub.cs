@@ -81,6 +81,7 @@ protected FO_ApplicationConfigurationStub(FO_Application foIdApplication)
                     }
                 set {
                         DB_DBFO_ApplicationConfiguration.IdApplication = value;
+                        if (localIdApplication != null && localIdApplication.IdApplication != value) localIdApplication = null;
                         }
             }
 
@@ -143,8 +144,8 @@ protected FO_ApplicationConfigurationStub(FO_Application foIdApplication)
 
         public virtual FO_Application GetIdApplication()
             {
-                // The application is cached on first call and is not refreshed when IdApplication
-                // is assigned directly.
+                // The application is cached on first call; assigning another IdApplication drops
+                // the cache.
                 return localIdApplication ?? (localIdApplication = new FO_Application(foDBFO_ApplicationConfiguration.GetFK_IdApplication()));
             }
 

@@ -44,7 +44,7 @@ namespace Zenveza.Tests.Base.Ui
             public ToolStripLabel ClockLabel { get { return currentTimeLabel; } }
             public ToolStripLabel VersionLabel { get { return versionInfoToolStripLabel; } }
             public bool OperationShown { get { return operationProgressBar.Available; } }
-            public void AskClosing() { OnClosing(new CancelEventArgs()); }
+            public bool AskClosing() { var e = new CancelEventArgs(); OnClosing(e); return e.Cancel; }
         }
 
         private class CountryForm : BaseManagerForm
@@ -97,6 +97,7 @@ namespace Zenveza.Tests.Base.Ui
             app.Save();
             foreach (string icon in new[] { "ClockIcon", "RunningOpIcon", "HelpIcon" })
                 new FO_ApplicationConfiguration(app) { ItemName = icon, ItemBinary = png.ToArray() }.Save();
+            new FO_ApplicationConfiguration(app) { ItemName = "SaveIcon", ItemBinary = new byte[0] }.Save();
             new FO_User(app) { Username = "ui", UserPass = "ui", FirstName = "Ui", LastName = "Tests" }.Save();
             FO_User user = FO_User.Login(app, "ui", "ui");
 
@@ -214,7 +215,7 @@ namespace Zenveza.Tests.Base.Ui
             ui.Run(() =>
             {
                 typeof(FOMainForm).GetMethod("quitApp_OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
-                form.AskClosing();
+                Assert.True(form.AskClosing());
             });
 
             Assert.Equal(new[] { "MessageBoxForm: Deseja sair da aplicação?", "MessageBoxForm: Deseja sair da aplicação?" }, ui.Dialogs.Seen);
@@ -260,6 +261,8 @@ namespace Zenveza.Tests.Base.Ui
         [Fact]
         public void ToolStripRaisesItsEventsWithItselfAsSender()
         {
+            UiMainForm form = Main();
+
             ui.Run(() =>
             {
                 var strip = new GenericToolStrip { ShowSave = true };
@@ -267,6 +270,14 @@ namespace Zenveza.Tests.Base.Ui
                 strip.SaveItemClick += (s, e) => sender = s;
                 strip.SaveItemButton.PerformClick();
                 Assert.Same(strip, sender);
+
+                // The owner's save icon has no bytes: the designer image stays.
+                Image image = strip.SaveItemButton.Image;
+                strip.Visible = false;
+                form.Controls.Add(strip);
+                strip.Visible = true;
+                Assert.Same(image, strip.SaveItemButton.Image);
+                form.Controls.Remove(strip);
             });
         }
 

@@ -17,8 +17,7 @@ namespace Zenveza.Base.Dal.dbo.Stub
 
             /// <summary>
             /// Cache for the related application row; GetFK_IdApplication fills it on first use and
-            /// SetFK_IdApplication replaces it, so it is not refreshed when IdApplication is set
-            /// directly.
+            /// SetFK_IdApplication replaces it; setting another IdApplication directly drops it.
             /// </summary>
             protected DBFO_Application localIdApplication;
             #endregion //variáveis de controle da tabela relacionadas com os campos FK
@@ -153,9 +152,10 @@ namespace Zenveza.Base.Dal.dbo.Stub
                     }
                     set
                     {
-                        // Writing the id does not clear localIdApplication, so GetFK_IdApplication
-                        // can still return the application cached before the change.
+                        // Writing another id drops localIdApplication, so GetFK_IdApplication
+                        // loads the application of the new id.
                         this.foIdApplication.Value=value;
+                        if (localIdApplication != null && localIdApplication.IdApplication != value) localIdApplication = null;
                     }
             }
             

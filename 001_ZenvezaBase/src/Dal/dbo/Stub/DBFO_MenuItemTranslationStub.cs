@@ -68,13 +68,13 @@ namespace Zenveza.Base.Dal.dbo.Stub
 		public int IdMenuItem
 		{
 			get { return foIdMenuItem.Value.ToInt32(); }
-			set { foIdMenuItem.Value = value; }
+			set { foIdMenuItem.Value = value; if (localIdMenuItem != null && localIdMenuItem.IdMenuItem != value) localIdMenuItem = null; }
 		}
 
 		public int IdLanguage
 		{
 			get { return foIdLanguage.Value.ToInt32(); }
-			set { foIdLanguage.Value = value; }
+			set { foIdLanguage.Value = value; if (localIdLanguage != null && localIdLanguage.IdLanguage != value) localIdLanguage = null; }
 		}
 
 		public string MenuName
@@ -99,8 +99,8 @@ namespace Zenveza.Base.Dal.dbo.Stub
             get { return "FO_MenuItemTranslation"; }
         }
         /// <summary>
-        /// The parent menu item is loaded by IdMenuItem once and then cached, so changing
-        /// IdMenuItem later leaves the cache stale.
+        /// The parent menu item is loaded by IdMenuItem once and then cached; setting another
+        /// IdMenuItem drops the cache.
         /// </summary>
         public virtual DBFO_MenuItem GetFK_IdMenuItem()
 		{

@@ -24,28 +24,28 @@ namespace Zenveza.Base.Application.UI.Windows.Controls
             if (!Visible || MyOwner == null)
                 return;
 
-            if (MyOwner.AddIcon != null && MyOwner.AddIcon.ItemBinary != null)
+            if (MyOwner.AddIcon != null && MyOwner.AddIcon.ItemBinary != null && MyOwner.AddIcon.ItemBinary.Length > 0)
                 AddItemButton.Image = Image.FromStream(new MemoryStream(MyOwner.AddIcon.ItemBinary));
 
-            if (MyOwner.OpenIcon != null && MyOwner.OpenIcon.ItemBinary != null)
+            if (MyOwner.OpenIcon != null && MyOwner.OpenIcon.ItemBinary != null && MyOwner.OpenIcon.ItemBinary.Length > 0)
                 OpenItemButton.Image = Image.FromStream(new MemoryStream(MyOwner.OpenIcon.ItemBinary));
 
-            if (MyOwner.DeleteIcon != null && MyOwner.DeleteIcon.ItemBinary != null)
+            if (MyOwner.DeleteIcon != null && MyOwner.DeleteIcon.ItemBinary != null && MyOwner.DeleteIcon.ItemBinary.Length > 0)
                 DeleteItemButton.Image = Image.FromStream(new MemoryStream(MyOwner.DeleteIcon.ItemBinary));
 
-            if (MyOwner.SelectIcon != null && MyOwner.SelectIcon.ItemBinary != null)
+            if (MyOwner.SelectIcon != null && MyOwner.SelectIcon.ItemBinary != null && MyOwner.SelectIcon.ItemBinary.Length > 0)
                 SelectItemButton.Image = Image.FromStream(new MemoryStream(MyOwner.SelectIcon.ItemBinary));
 
-            if (MyOwner.CopyIcon != null && MyOwner.CopyIcon.ItemBinary != null)
+            if (MyOwner.CopyIcon != null && MyOwner.CopyIcon.ItemBinary != null && MyOwner.CopyIcon.ItemBinary.Length > 0)
                 CopyItemButton.Image = Image.FromStream(new MemoryStream(MyOwner.CopyIcon.ItemBinary));
 
-            if (MyOwner.RefreshIcon != null && MyOwner.RefreshIcon.ItemBinary != null)
+            if (MyOwner.RefreshIcon != null && MyOwner.RefreshIcon.ItemBinary != null && MyOwner.RefreshIcon.ItemBinary.Length > 0)
                 RefreshButton.Image = Image.FromStream(new MemoryStream(MyOwner.RefreshIcon.ItemBinary));
 
-            if (MyOwner.BackIcon != null && MyOwner.BackIcon.ItemBinary != null)
+            if (MyOwner.BackIcon != null && MyOwner.BackIcon.ItemBinary != null && MyOwner.BackIcon.ItemBinary.Length > 0)
                 BackToolStripButton.Image = Image.FromStream(new MemoryStream(MyOwner.BackIcon.ItemBinary));
 
-            if (MyOwner.SaveIcon != null && MyOwner.SaveIcon.ItemBinary != null)
+            if (MyOwner.SaveIcon != null && MyOwner.SaveIcon.ItemBinary != null && MyOwner.SaveIcon.ItemBinary.Length > 0)
                 SaveItemButton.Image = Image.FromStream(new MemoryStream(MyOwner.SaveIcon.ItemBinary));
         }
 

@@ -230,6 +230,7 @@ namespace Zenveza.Base.Application.UI.Windows.Forms
         public void DisplayToolTipError(ToolTip tip, string message, Control parent, int x, int y, int timeOut)
         {
             int initialDelay = tip.InitialDelay;
+            tip.Popup -= tip_Popup;
             tip.Popup += tip_Popup;
             tip.InitialDelay = 0;
             tip.Show(message, parent, x, y, timeOut);

@@ -126,7 +126,7 @@ namespace Zenveza.Base.Application.UI.Windows.Forms
                     message += Environment.NewLine + Environment.NewLine + "\tDados técnicos do erro:" +
                     "\r\n\t\tErro em operação de dados no objecto [" + connector.FullName + "]\r\n";
 
-                    message += "\t\t\tTipo de Comando: " + (connector.LastStatement != null ? connector.LastStatement.Substring(0, connector.LastStatement.IndexOf(' ')) : "") + "\r\n";
+                    message += "\t\t\tTipo de Comando: " + (connector.LastStatement != null ? connector.LastStatement.Split(' ')[0] : "") + "\r\n";
                     message += "\t\t\tInfo Comando: " + connector.LastCommandInformation;
                 }
 
@@ -181,6 +181,7 @@ namespace Zenveza.Base.Application.UI.Windows.Forms
         {
             int initialDelay = tip.InitialDelay;
 
+            tip.Popup -= new PopupEventHandler(tip_Popup);
             tip.Popup += new PopupEventHandler(tip_Popup);
             
             tip.InitialDelay = 0;
@@ -652,6 +653,10 @@ namespace Zenveza.Base.Application.UI.Windows.Forms
         {
             if (Utilities.UserConfirmation(Messages.ConfirmationHeader, StaticDomains.ConfirmAppExit) == DialogResult.OK)
                 _invalidLicense = true;
+            // Declining keeps the window open; a refused licence still ends the program.
+            else if (!_invalidLicense)
+                e.Cancel = true;
+            base.OnClosing(e);
         }
         #endregion
 
@@ -760,15 +765,21 @@ namespace Zenveza.Base.Application.UI.Windows.Forms
         #endregion
         #endregion
 
-        private void timer2_Tick(object sender, EventArgs e)
+        private async void timer2_Tick(object sender, EventArgs e)
         {
             try
             {
-                System.Net.NetworkInformation.Ping ping = new System.Net.NetworkInformation.Ping();
+                // The ping is awaited, so a slow server does not hold up the window.
+                System.Net.NetworkInformation.PingReply reply;
+                using (System.Net.NetworkInformation.Ping ping = new System.Net.NetworkInformation.Ping())
+                    reply = await ping.SendPingAsync(Utilities.ReadConfigValue("ServerAddress", "203.0.113.10"), 9500);
 
-                System.Net.NetworkInformation.PingReply reply = ping.Send(Utilities.ReadConfigValue("ServerAddress", "203.0.113.10"), 9500);
-
-                if (reply != null)
+                if (reply != null && reply.Status != System.Net.NetworkInformation.IPStatus.Success)
+                {
+                    tslPing.Text = "Latência: " + reply.Status;
+                    tslPing.Image = Resources.red_light;
+                }
+                else if (reply != null)
                 {
                     tslPing.Text = "Latência: " + reply.RoundtripTime + (reply.Options != null ? " (" + reply.Options.Ttl + ")" : " TTL:N/A");
 

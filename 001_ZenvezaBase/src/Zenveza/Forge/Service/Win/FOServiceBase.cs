@@ -81,11 +81,12 @@ namespace Zenveza.Forge.Service.Win
 				saveFileDialog1.Filter = "Log Files (*.log) | *.log";
 				if (saveFileDialog1.ShowDialog() != DialogResult.OK) return;
 
-				var str = new StreamWriter(saveFileDialog1.OpenFile());
 				// Each entry is followed by CRLF. The output is empty when there are no entries.
-				str.Write(_log.Aggregate("", (current, line) => current + line + "\r\n"));
-				str.Flush();
-				str.Close();
+				using (var str = new StreamWriter(saveFileDialog1.OpenFile()))
+				{
+					str.Write(_log.Aggregate("", (current, line) => current + line + "\r\n"));
+					str.Flush();
+				}
 
 				_log.Clear();
 			}
