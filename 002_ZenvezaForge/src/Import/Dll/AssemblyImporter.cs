@@ -23,9 +23,9 @@ namespace Zenveza.Forge.Import.Dll
 
             // When the root assembly is already cached, only that entry is added and its
             // references are not walked again.
-            if (assemblies.Contains(rootAssembly.GetName()))
+            if (assemblies.Contains(rootAssembly.GetName().FullName))
             {
-                fileReference.Assemblies.Add(assemblies[rootAssembly.GetName()] as FOAssembly);
+                fileReference.Assemblies.Add(assemblies[rootAssembly.GetName().FullName] as FOAssembly);
                 return fileReference;
             }
 
@@ -44,8 +44,9 @@ namespace Zenveza.Forge.Import.Dll
 
         static FOAssembly LoadAssembly(AssemblyName assemblyName, string folder)
         {
-            if (assemblies.Contains(assemblyName))
-                return assemblies[assemblyName] as FOAssembly;
+            // Cached by full name, so the same assembly named again is found.
+            if (assemblies.Contains(assemblyName.FullName))
+                return assemblies[assemblyName.FullName] as FOAssembly;
 
             // A reference the loader cannot resolve is looked for beside the imported assembly;
             // when it is not there either, that failure ends the whole import.
@@ -61,7 +62,7 @@ namespace Zenveza.Forge.Import.Dll
 
             FOAssembly asm = new FOAssembly(assembly);
 
-            assemblies.Add(assemblyName, asm);
+            assemblies.Add(assemblyName.FullName, asm);
 
             return asm;
         }        
