@@ -68,10 +68,11 @@ namespace Zenveza.Global.Business
         {
             try
             {
-                var modelFields = this.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(field => field.FieldType.GetMethod("Clear") != null);
+                // Only set fields with a parameterless Clear are cleared.
+                var modelFields = this.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(field => field.FieldType.GetMethod("Clear", Type.EmptyTypes) != null && field.GetValue(this) != null);
                 foreach (var itemField in modelFields)
                 {
-                    itemField.FieldType.GetMethod("Clear").Invoke(itemField.GetValue(this), null);
+                    itemField.FieldType.GetMethod("Clear", Type.EmptyTypes).Invoke(itemField.GetValue(this), null);
                 }
             }
             catch (Exception exp)
@@ -100,6 +101,9 @@ namespace Zenveza.Global.Business
             BinaryFormatter binForm = new BinaryFormatter();
             binForm.Context = new StreamingContext(StreamingContextStates.All);
             
+            // Subscribed once, however often Load runs.
+            AppDomain.CurrentDomain.AssemblyResolve -= 
+                new ResolveEventHandler(Utilities.CurrentDomain_AssemblyResolve);
             AppDomain.CurrentDomain.AssemblyResolve += 
                 new ResolveEventHandler(Utilities.CurrentDomain_AssemblyResolve);
 

@@ -26,8 +26,9 @@ namespace Zenveza.Global.Common
 		public virtual OperationResult this[OperationResult op]
 		{
 			get{
-				// An op not in the list gives index -1 here.
-				return ((OperationResult)List[List.IndexOf(op)]);
+				// An op not in the list gives null.
+				int index = List.IndexOf(op);
+				return index >= 0 ? (OperationResult)List[index] : null;
 			}
 			set
 			{

@@ -27,7 +27,8 @@ namespace Zenveza.Global.Data
 
         public virtual DataConnector this[DataConnector op]
         {
-            get { return (DataConnector)List[List.IndexOf(op)]; }
+            // A connector not in the list gives null.
+            get { int index = List.IndexOf(op); return index >= 0 ? (DataConnector)List[index] : null; }
             set
             {
                 int index = List.IndexOf(op);

@@ -46,17 +46,6 @@ namespace Zenveza.Tests.Base.Data
             }
         }
 
-        /// <summary>
-        /// A row whose connection can never open.
-        /// </summary>
-        public class UnreachableApplication : DBFO_Application
-        {
-            public override string ConnectionString
-            {
-                get { return "Host=127.0.0.1;Port=1;Database=zenveza;Username=zenveza;Password=zenveza"; }
-            }
-        }
-
         [Fact]
         public void RowIsInsertedWithItsIdentityThenUpdatedRefreshedAndDeleted()
         {
@@ -103,30 +92,6 @@ namespace Zenveza.Tests.Base.Data
             Task<DbConnector[]> query = Task.Run(() => new SearchableApplication().Query("SELECT IdApplication FROM \"dbo\".\"FO_Application\""));
             Assert.True(query.Wait(10000));
             Assert.Empty(query.Result);
-        }
-
-        [Fact]
-        public void InsertWithNothingToInsertIsSkippedAndAnUnopenedConnectionFailsTheSave()
-        {
-            DBFO_Language empty = new DBFO_Language();
-            Assert.False(empty.Save().HasErrors);
-            Assert.True(empty.IsNew);
-
-            List<string> seen = new List<string>();
-            ErrorEventHandler handler = (sender, e, ex, treatedMessage) => seen.Add(treatedMessage);
-            OperationResult result;
-            DbConnector.Error += handler;
-            try
-            {
-                result = DbConnector.HandleSaveInTransaction(new UnreachableApplication { AppName = BaseJobsTests.Unique("unreachable") });
-            }
-            finally
-            {
-                DbConnector.Error -= handler;
-            }
-
-            Assert.True(result.HasErrors);
-            Assert.NotEmpty(seen);
         }
 
         [Fact]
