@@ -241,8 +241,7 @@ namespace Zenveza.Base.Application.UI.Windows.Forms
             if (!typeof(Form).IsAssignableFrom(typeOfForm))
                 throw new NotSupportedException("Type [" + typeOfForm + "] is not a valid Form object.");
 
-            Type type = typeOfForm;
-            var constructor = type.GetConstructor(new Type[] { typeof(FO_Application) });
+            var constructor = typeOfForm.GetConstructor(new Type[] { typeof(FO_Application) });
 
             object result = null;
 
