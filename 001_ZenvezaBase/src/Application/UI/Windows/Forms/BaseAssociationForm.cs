@@ -91,8 +91,8 @@ namespace Zenveza.Base.Application.UI.Windows.Forms
 			if (isBound) return;
 			// The lookup is by name on the runtime type, so "_member1" must be declared on the
 			// concrete form class. Without it, the layout is left as designed.
-			var field01 = GetType().GetField("_member1", BindingFlags.NonPublic | BindingFlags.Instance);
-			if(field01 != null && field01.GetValue(this) == null)
+			var member1Field = GetType().GetField("_member1", BindingFlags.NonPublic | BindingFlags.Instance);
+			if(member1Field != null && member1Field.GetValue(this) == null)
 			{
 				// Clearing both text and selection leaves the missing member unchosen, so
 				// validation fails until the user picks one.
@@ -103,8 +103,8 @@ namespace Zenveza.Base.Application.UI.Windows.Forms
 				SwapPositions(Boxes.Box2);
 			}
 
-			var field02 = GetType().GetField("_member2", BindingFlags.NonPublic | BindingFlags.Instance);
-			if (field02 != null && field02.GetValue(this) == null)
+			var member2Field = GetType().GetField("_member2", BindingFlags.NonPublic | BindingFlags.Instance);
+			if (member2Field != null && member2Field.GetValue(this) == null)
 			{
 				listComboBox2.Text = "";
 				listComboBox2.SelectedItem = null;
