@@ -20,7 +20,7 @@ namespace Zenveza.Forge.Common
         /// </summary>
         public new FOClass this[string id] { get { return base[id] as FOClass; } }
 
-        public new FOClass this[int id] { get { return base[id] as FOClass; } }
+        public new FOClass this[int index] { get { return base[index] as FOClass; } }
 
         public override Type StrongType { get { return typeof(FOClass); } }
 
