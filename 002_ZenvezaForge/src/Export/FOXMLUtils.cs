@@ -14,7 +14,6 @@ namespace Zenveza.Forge.Export
 		/// </summary>
 		public static string transform(string xmlContents, string xslPath)
 		{
-			string result="";
 			StringWriter sw = new StringWriter();
 
 			XslTransform tr = new System.Xml.Xsl.XslTransform();
@@ -29,9 +28,7 @@ namespace Zenveza.Forge.Export
 			readerSettings.XmlResolver = null;
 			tr.Transform(new XPathDocument(XmlReader.Create(new StringReader(xmlContents), readerSettings)), null, sw);
 
-            result = sw.ToString();
-
-			return result;
+			return sw.ToString();
 		}
 
         /// <summary>
@@ -40,7 +37,6 @@ namespace Zenveza.Forge.Export
         /// </summary>
         public static string transform(string xmlContents, XmlReader xmlr)
         {
-            string result = "";
             StringWriter sw = new StringWriter();
             
             XslTransform tr = new System.Xml.Xsl.XslTransform();
@@ -55,9 +51,7 @@ namespace Zenveza.Forge.Export
             readerSettings.XmlResolver = null;
             tr.Transform(new XPathDocument(XmlReader.Create(new StringReader(xmlContents), readerSettings)), null, sw);
 
-            result = sw.ToString();
-
-            return result;
+            return sw.ToString();
         }
 	}
 }

@@ -162,9 +162,8 @@ namespace Zenveza.Forge.DataSource.DB
                 //Before adding it.
                 if (superParent.Classes[superParent.Id + ":" + tableStructure.TableId] == null)
                 {
-                    // The class constructor registers the class with the project, which is why the
-                    // variable is not used again.
-                    FODataSourceDBClass tClass = new FODataSourceDBClass(superParent, tableStructure, type);                    
+                    // The class constructor registers the class with the project.
+                    new FODataSourceDBClass(superParent, tableStructure, type);
                 }
 
                 if (superParent.Classes[superParent.Id + ":" + tableStructure.TableId].Properties[superParent.Id + ":" + tableStructure.TableId + ":" + tableStructure.ColumnId] == null)
