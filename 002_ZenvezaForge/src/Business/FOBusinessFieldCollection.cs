@@ -12,8 +12,8 @@ namespace Zenveza.Forge.Business
     public class FOBusinessFieldCollection : FOFieldCollection, FINodeCollection, FINode
     {
         /// <summary>
-        /// Hides the base Add so callers get a compile-time check that only business fields are
-        /// added; returns the base index.
+        /// Adds a business field beside the base Add, which still takes any field; returns the
+        /// base index.
         /// </summary>
         public new int Add(FOBusinessField item)
         {
