@@ -87,7 +87,7 @@ namespace Zenveza.Forge.DataSource.DB
         }
 
         /// <summary>
-        /// Gets the path that is based on <c>ParentSolution</c> property.
+        /// Gets the folder of the project inside the solution's, named after <c>BaseNameSpace</c>.
         /// </summary>
         public override string Path
         {
