@@ -104,20 +104,18 @@ namespace Zenveza.Global.Business.DataObject
             {
                 if (DataObjects.Count > 0)
                 {
-                    foreach (object dataConnector in DataObjects)
+                    foreach (DataConnector connector in DataObjects)
                     {
-                        var connector = (DataConnector) dataConnector;
-                        if ((Object) connector is DbConnector)
+                        if (connector is DbConnector)
                         {
-                            ((DbConnector) (Object) connector).BeginTransaction();
+                            ((DbConnector) connector).BeginTransaction();
                         }
 
                         result.AddResult(connector.Remove());
                     }
-                    foreach (object dataConnector in DataObjects)
+                    foreach (DataConnector connector in DataObjects)
                     {
-                        var connector = (DataConnector)dataConnector;
-                        if ((Object)connector is DbConnector) ((DbConnector)(Object)connector).CommitTransaction(!result.HasErrors);
+                        if (connector is DbConnector) ((DbConnector)connector).CommitTransaction(!result.HasErrors);
                     }
                 }
             }
