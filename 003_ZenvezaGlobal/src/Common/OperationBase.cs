@@ -30,14 +30,12 @@ namespace Zenveza.Global.Common
             get
             {
                 int stepCount = this.OperationStepCount;
-                foreach (object step in this.InitialSteps)
+                foreach (OperationBase op in this.InitialSteps)
                 {
-                    OperationBase op = (OperationBase)step;
                     stepCount += op.StepCount;
                 }
-                foreach (object step in this.FinalSteps)
+                foreach (OperationBase op in this.FinalSteps)
                 {
-                    OperationBase op = (OperationBase)step;
                     stepCount += op.StepCount;
                 }
                 return stepCount;
@@ -171,18 +169,16 @@ namespace Zenveza.Global.Common
         {
             var str = "Operation [" + Name + "], StepCount [" + StepCount.ToString() + "]\r\n";
             var innerStr = "";
-            foreach (var step in this._initialSteps)
+            foreach (OperationBase op in this._initialSteps)
             {
-                OperationBase op = (OperationBase)step;
                 string opStr = op.ToString();
                 string[] splittedString = opStr.Split(new String[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
-                foreach (string l in splittedString)
+                foreach (string line in splittedString)
                 {
-                    string innerString = l;
-                    if (!innerString.Trim().StartsWith("----"))
-                        innerStr = innerStr + "\t" + innerString + "\r\n";
+                    if (!line.Trim().StartsWith("----"))
+                        innerStr = innerStr + "\t" + line + "\r\n";
                     else
-                        innerStr = innerStr + innerString + "\r\n";
+                        innerStr = innerStr + line + "\r\n";
                 }
             }
             // The separator is added only when initial steps exist, so an operation without them
@@ -190,18 +186,16 @@ namespace Zenveza.Global.Common
             if (this._initialSteps.Count > 0)
                 str = str + innerStr + "\r\n------------------------End of Initial Steps----------------------------------\r\n";
             innerStr = "";
-            foreach (var step in this._finalSteps)
+            foreach (OperationBase op in this._finalSteps)
             {
-                OperationBase op = (OperationBase)step;
                 string opStr = op.ToString();
                 string[] splittedString = opStr.Split(new String[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
-                foreach (string l in splittedString)
+                foreach (string line in splittedString)
                 {
-                    string innerString = l;
-                    if (!innerString.Trim().StartsWith("----"))
-                        innerStr = innerStr + "\t" + innerString + "\r\n";
+                    if (!line.Trim().StartsWith("----"))
+                        innerStr = innerStr + "\t" + line + "\r\n";
                     else
-                        innerStr = innerStr + innerString + "\r\n";
+                        innerStr = innerStr + line + "\r\n";
                 }
             }
             str += innerStr;
