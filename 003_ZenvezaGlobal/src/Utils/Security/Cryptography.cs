@@ -189,12 +189,12 @@ namespace Zenveza.Global.Utils.Security
                 // 対称暗号化ライブラリのインスタンス作成
                 var rijndael = new RijndaelManaged();
                 // 作成されたインスタンスにKeyとIVを設定する
-                ICryptoTransform dencryptor = rijndael.CreateDecryptor(Convert2Key(pRijndaelKEY), Convert2ByteArray(pRijndaelIV));
+                ICryptoTransform decryptor = rijndael.CreateDecryptor(Convert2Key(pRijndaelKEY), Convert2ByteArray(pRijndaelIV));
                 // ---------暗号化ストリーム生成---------------
                 // メモリストリーム生成
                 var inMemoryCpt = new MemoryStream(pEncryptedString);
                 // 暗号化ストリーム生成
-                var stream = new CryptoStream(inMemoryCpt, dencryptor, CryptoStreamMode.Read);
+                var stream = new CryptoStream(inMemoryCpt, decryptor, CryptoStreamMode.Read);
 
                 // Divide Chunk
                 var bintoread = new ArrayList();
