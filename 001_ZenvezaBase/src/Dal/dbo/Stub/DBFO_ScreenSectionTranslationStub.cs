@@ -1,16 +1,5 @@
 using System;
 
-namespace Zenveza.Base.Dal.dbo
-{
-    public class DBFO_ScreenSectionTranslation : Stub.DBFO_ScreenSectionTranslationStub
-    {
-
-        public DBFO_ScreenSectionTranslation() : base()
-        {
-        }
-    }
-
-}
 namespace Zenveza.Base.Dal.dbo.Stub
 {
 
