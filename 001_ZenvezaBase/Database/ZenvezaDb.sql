@@ -208,7 +208,7 @@ CREATE TABLE "dbo"."FO_UserScreenActionPermission" (
 
 -- The views, joined as the SQL Server Compact branches of their Dal classes write them.
 
--- DBVwScreenAction.Create.cs
+-- Stub/DBVwScreenActionStub.cs
 CREATE VIEW "dbo"."VwScreenAction" AS
 SELECT a.IdApplication, s.IdScreen, s.ScreenName, sa.IdScreenAction, sa.ActionName, a.AppName
 FROM "dbo"."FO_Application" a

@@ -1,13 +1,3 @@
-namespace Zenveza.Base.Dal.dbo
-{
-    public class DBVwScreenAction : Stub.DBVwScreenActionStub
-    {
-        public DBVwScreenAction() : base()
-        {
-        }
-    }
-
-}
 namespace Zenveza.Base.Dal.dbo.Stub
 {
 
