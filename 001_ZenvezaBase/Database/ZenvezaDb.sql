@@ -234,7 +234,7 @@ INNER JOIN "dbo"."FO_MenuRoot" mr ON mi.IdMenuRoot = mr.IdMenuRoot
 INNER JOIN "dbo"."FO_UserRoleMenuPermission" p ON mi.IdMenuItem = p.IdMenuItem
 INNER JOIN "dbo"."FO_UserRole" r ON p.IdUserRole = r.IdUserRole;
 
--- Stub/dboStubs.cs (DBVwUserMenuPermissionStub)
+-- Stub/DBVwUserMenuPermissionStub.cs
 CREATE VIEW "dbo"."VwUserMenuPermission" AS
 SELECT u.IdUser, u.IdUserRole, u.IsActive, ump.IdUserMenuPermission, ump.Allow,
        rmp.IdUserRoleMenuPermission, mi.IdMenuItem, mi.IdMenuRoot, mi.IdMenuItemParent, mi.MenuName,
