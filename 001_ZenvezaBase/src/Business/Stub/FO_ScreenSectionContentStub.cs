@@ -174,7 +174,7 @@ namespace Zenveza.Base.Business.Stub
         {
             // Filter values are passed on unchanged as objects; how a null filter is treated is
             // decided by the data layer.
-            return from entity in Zenveza.Base.Dal.dbo.Stub.DBFO_ScreenSectionContentStub.ListEntity((object)foIdScreenSectionContent, (object)foIdScreenSection, (object)foContentText).Cast<Zenveza.Base.Dal.dbo.DBFO_ScreenSectionContent> ()
+            return from entity in Zenveza.Base.Dal.dbo.Stub.DBFO_ScreenSectionContentStub.ListEntity(foIdScreenSectionContent, foIdScreenSection, foContentText).Cast<Zenveza.Base.Dal.dbo.DBFO_ScreenSectionContent> ()
                 select new FO_ScreenSectionContent(entity);
         }
         #endregion
