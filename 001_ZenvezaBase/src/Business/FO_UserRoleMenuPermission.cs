@@ -39,9 +39,9 @@ namespace Zenveza.Base.Business
         /// enumeration of the result builds new wrapper instances, and Cast throws
         /// InvalidCastException at that point for any element of another type.
         /// </summary>
-        public static IEnumerable<FO_UserRoleMenuPermission> GetExistingAssociationsFilter(int idMember1, int idMember2)
+        public static IEnumerable<FO_UserRoleMenuPermission> GetExistingAssociationsFilter(int idUserRole, int idMenuItem)
         {
-            return DBFO_UserRoleMenuPermission.GetExistingAssociationsFilter(idMember1, idMember2).Cast<DBFO_UserRoleMenuPermission>().Select(entity => new FO_UserRoleMenuPermission(entity));
+            return DBFO_UserRoleMenuPermission.GetExistingAssociationsFilter(idUserRole, idMenuItem).Cast<DBFO_UserRoleMenuPermission>().Select(entity => new FO_UserRoleMenuPermission(entity));
         }
     }
 }

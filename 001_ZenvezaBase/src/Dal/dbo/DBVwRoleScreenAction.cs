@@ -25,27 +25,27 @@ namespace Zenveza.Base.Dal.dbo
 		/// Finds view rows for a role, a screen action, or either one; an id of zero or less leaves
 		/// that column out of the filter.
 		/// </summary>
-		public static IEnumerable<DBVwRoleScreenAction> GetExistingAssociationsFilter(int idMember1, int idMember2)
+		public static IEnumerable<DBVwRoleScreenAction> GetExistingAssociationsFilter(int idUserRole, int idScreenAction)
 		{
 			DBVwRoleScreenAction filter = new DBVwRoleScreenAction();
 			IDbCommand command = filter.GetCommand();
 			command.CommandText = filter.SelectStatement;
 			// If both ids are zero or less the text stays " WHERE " with no condition after it.
 			String filterStr = " WHERE ";
-			if(idMember1 > 0)
+			if(idUserRole > 0)
 			{
-				filter.foIdUserRole.Value = idMember1;
+				filter.foIdUserRole.Value = idUserRole;
 				// The value goes in as a command parameter, not as literal text in the SQL.
 				filterStr += filter.foIdUserRole.Name + "=" + filter.ParameterName(filter.foIdUserRole);
 				filter.AddParameter(command,filter.foIdUserRole);
 			}
-			if(idMember2 > 0)
+			if(idScreenAction > 0)
 			{
 				// The two conditions are joined with OR, so rows matching only the role or only
 				// the action are both returned.
-				if(idMember1 > 0)
+				if(idUserRole > 0)
 					  filterStr += " OR ";
-				filter.foIdScreenAction.Value = idMember2;
+				filter.foIdScreenAction.Value = idScreenAction;
 				filterStr += filter.foIdScreenAction.Name + "=" + filter.ParameterName(filter.foIdScreenAction);
 				filter.AddParameter(command,filter.foIdScreenAction);
 			}
