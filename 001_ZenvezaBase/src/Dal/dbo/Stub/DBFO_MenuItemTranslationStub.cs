@@ -195,14 +195,14 @@ namespace Zenveza.Base.Dal.dbo.Stub
 		//methods used to list all data
 		internal static IEnumerable<DBFO_MenuItemTranslation> ListEntity(object foIdMenuItemTranslation, object foIdMenuItem, object foIdLanguage, object foMenuName, object foMenuToolTip, object foMenuDescription)
 		{
-			DBFO_MenuItemTranslation tblName = new DBFO_MenuItemTranslation();
-			tblName.foIdMenuItemTranslation.Value = foIdMenuItemTranslation;
-			tblName.foIdMenuItem.Value = foIdMenuItem;
-			tblName.foIdLanguage.Value = foIdLanguage;
-			tblName.foMenuName.Value = foMenuName;
-			tblName.foMenuToolTip.Value = foMenuToolTip;
-			tblName.foMenuDescription.Value = foMenuDescription;
-            return tblName.GetEntityInstancesList(tblName.Fields.ToArray()).Cast<DBFO_MenuItemTranslation>();
+			DBFO_MenuItemTranslation entity = new DBFO_MenuItemTranslation();
+			entity.foIdMenuItemTranslation.Value = foIdMenuItemTranslation;
+			entity.foIdMenuItem.Value = foIdMenuItem;
+			entity.foIdLanguage.Value = foIdLanguage;
+			entity.foMenuName.Value = foMenuName;
+			entity.foMenuToolTip.Value = foMenuToolTip;
+			entity.foMenuDescription.Value = foMenuDescription;
+            return entity.GetEntityInstancesList(entity.Fields.ToArray()).Cast<DBFO_MenuItemTranslation>();
 		}
 
         internal static IEnumerable<DBFO_MenuItemTranslation> ListEntity()
@@ -216,10 +216,10 @@ namespace Zenveza.Base.Dal.dbo.Stub
 		/// </summary>
 		internal static DBFO_MenuItemTranslation GetEntity(int foIdMenuItemTranslation)
 		{
-			DBFO_MenuItemTranslation tblName = new DBFO_MenuItemTranslation();
-			tblName.foIdMenuItemTranslation.Value = foIdMenuItemTranslation;
-			tblName = tblName.GetEntityInstance(tblName.Ruid) as DBFO_MenuItemTranslation;
-			return tblName;
+			DBFO_MenuItemTranslation entity = new DBFO_MenuItemTranslation();
+			entity.foIdMenuItemTranslation.Value = foIdMenuItemTranslation;
+			entity = entity.GetEntityInstance(entity.Ruid) as DBFO_MenuItemTranslation;
+			return entity;
 		}
 
 		/// <summary>
@@ -227,16 +227,16 @@ namespace Zenveza.Base.Dal.dbo.Stub
 		/// </summary>
 		public static IEnumerable<DBFO_MenuItemTranslation> ListEntityIdMenuItem(DBFO_MenuItem foIdMenuItem)
 		{
-			DBFO_MenuItemTranslation tblName = new DBFO_MenuItemTranslation();
-			tblName.foIdMenuItem.Value = foIdMenuItem.IdMenuItem;
-			return tblName.GetEntityInstancesList(tblName.foIdMenuItem).Cast<DBFO_MenuItemTranslation>();
+			DBFO_MenuItemTranslation entity = new DBFO_MenuItemTranslation();
+			entity.foIdMenuItem.Value = foIdMenuItem.IdMenuItem;
+			return entity.GetEntityInstancesList(entity.foIdMenuItem).Cast<DBFO_MenuItemTranslation>();
 		}
 		
 		public static IEnumerable<DBFO_MenuItemTranslation> ListEntityIdLanguage(DBFO_Language foIdLanguage)
 		{
-			DBFO_MenuItemTranslation tblName = new DBFO_MenuItemTranslation();
-			tblName.foIdLanguage.Value = foIdLanguage.IdLanguage;
-			return tblName.GetEntityInstancesList(tblName.foIdLanguage).Cast<DBFO_MenuItemTranslation>();
+			DBFO_MenuItemTranslation entity = new DBFO_MenuItemTranslation();
+			entity.foIdLanguage.Value = foIdLanguage.IdLanguage;
+			return entity.GetEntityInstancesList(entity.foIdLanguage).Cast<DBFO_MenuItemTranslation>();
 		}
 		#endregion
 
