@@ -5,7 +5,7 @@ using Zenveza.Global.Business;
 using Zenveza.Global.Business.DataObject;
 using Zenveza.Global.Common;
 using Zenveza.Global.Data;
-using BllEntities = Zenveza.Base.Dal.dbo;
+using DalEntities = Zenveza.Base.Dal.dbo;
 
 namespace Zenveza.Base.Business.Stub
 {
@@ -14,25 +14,25 @@ namespace Zenveza.Base.Business.Stub
     /// </summary>
     public abstract class FO_CountryStub : DataObjectModelBase
     {
-        private BllEntities.DBFO_Country foDBFO_Country;
+        private DalEntities.DBFO_Country foDBFO_Country;
 
         /// <summary>
         /// Starts with a new empty row, so a new country is unsaved until it is persisted.
         /// </summary>
         protected FO_CountryStub()
-            : this(new BllEntities.DBFO_Country())
+            : this(new DalEntities.DBFO_Country())
         {
         }
 
-        internal FO_CountryStub(BllEntities.DBFO_Country foDBFO_Country)
+        internal FO_CountryStub(DalEntities.DBFO_Country foDBFO_Country)
         {
             this.foDBFO_Country = foDBFO_Country;
         }
 
-        internal BllEntities.DBFO_Country DB_DBFO_Country
+        internal DalEntities.DBFO_Country DB_DBFO_Country
         {
             // Creates a row if the field is null, so property access never sees null.
-            get { return this.foDBFO_Country ?? (this.foDBFO_Country = new BllEntities.DBFO_Country()); }
+            get { return this.foDBFO_Country ?? (this.foDBFO_Country = new DalEntities.DBFO_Country()); }
         }
 
 
@@ -83,12 +83,12 @@ namespace Zenveza.Base.Business.Stub
         /// </summary>
         public virtual IEnumerable<FO_User> GetFO_UserIdCountry()
         {
-            return BllEntities.Stub.DBFO_UserStub.ListEntityIdCountry(this.foDBFO_Country).Cast<BllEntities.DBFO_User>().Select(entity => new FO_User(entity));
+            return DalEntities.Stub.DBFO_UserStub.ListEntityIdCountry(this.foDBFO_Country).Cast<DalEntities.DBFO_User>().Select(entity => new FO_User(entity));
         }
 
         public virtual IEnumerable<FO_State> GetFO_StateId_Country()
         {
-            return BllEntities.Stub.DBFO_StateStub.ListEntityId_Country(this.foDBFO_Country).Cast<BllEntities.DBFO_State>().Select(entity => new FO_State(entity));
+            return DalEntities.Stub.DBFO_StateStub.ListEntityId_Country(this.foDBFO_Country).Cast<DalEntities.DBFO_State>().Select(entity => new FO_State(entity));
         }
 
 
@@ -105,12 +105,12 @@ namespace Zenveza.Base.Business.Stub
         /// </summary>
         public static FO_Country GetFO_Country(int foIdCountry)
         {
-            return new FO_Country(BllEntities.Stub.DBFO_CountryStub.GetEntity(foIdCountry));
+            return new FO_Country(DalEntities.Stub.DBFO_CountryStub.GetEntity(foIdCountry));
         }
 
         public static IEnumerable<FO_Country> ListFO_Country()
         {
-            return BllEntities.Stub.DBFO_CountryStub.ListEntity().Cast<BllEntities.DBFO_Country>().Select(entity => new FO_Country(entity));
+            return DalEntities.Stub.DBFO_CountryStub.ListEntity().Cast<DalEntities.DBFO_Country>().Select(entity => new FO_Country(entity));
         }
 
 
@@ -124,11 +124,11 @@ namespace Zenveza.Base.Business.Stub
             object foCountryPhoneCode)
         {
             return
-                BllEntities.Stub.DBFO_CountryStub.ListEntity(
+                DalEntities.Stub.DBFO_CountryStub.ListEntity(
                     foIdCountry,
                     foCountryName,
                     foCountryCode,
-                    foCountryPhoneCode).Cast<BllEntities.DBFO_Country>().Select(entity => new FO_Country(entity));
+                    foCountryPhoneCode).Cast<DalEntities.DBFO_Country>().Select(entity => new FO_Country(entity));
         }
 
 
@@ -140,7 +140,7 @@ namespace Zenveza.Base.Business.Stub
         /// Returns the stored field, which may be null; a null record throws
         /// NullReferenceException.
         /// </summary>
-        public static implicit operator BllEntities.DBFO_Country(FO_CountryStub record)
+        public static implicit operator DalEntities.DBFO_Country(FO_CountryStub record)
         {
             return record.foDBFO_Country;
         }
