@@ -36,37 +36,37 @@ namespace Zenveza.Base.Dal.dbo.Stub
             protected readonly DbField foIdApplicationTranslation = new DbField("IdApplicationTranslation", System.Data.DbType.Int32 
             ,true, //IsPrimaryKey 
             true, //IsAutoNumeric
-            false, //IsNullable
+            false, //IsChangeable
+            false, //IsInsertable
             false, //IsForeignKey
-            false, //IsForeignKeyCatalog
             "");
             protected readonly DbField foIdApplication = new DbField("IdApplication", System.Data.DbType.Int32 
             ,false, //IsPrimaryKey 
             false, //IsAutoNumeric
-            true, //IsNullable
+            true, //IsChangeable
+            true, //IsInsertable
             true, //IsForeignKey
-            true, //IsForeignKeyCatalog
             "FO_Application");
             protected readonly DbField foIdLanguage = new DbField("IdLanguage", System.Data.DbType.Int32 
             ,false, //IsPrimaryKey 
             false, //IsAutoNumeric
-            true, //IsNullable
+            true, //IsChangeable
+            true, //IsInsertable
             true, //IsForeignKey
-            true, //IsForeignKeyCatalog
             "FO_Language");
             protected readonly DbField foAppName = new DbField("AppName", System.Data.DbType.String 
             ,false, //IsPrimaryKey 
             false, //IsAutoNumeric
-            true, //IsNullable
-            true, //IsForeignKey
-            false, //IsForeignKeyCatalog
+            true, //IsChangeable
+            true, //IsInsertable
+            false, //IsForeignKey
             "");
             protected readonly DbField foAppDescription = new DbField("AppDescription", System.Data.DbType.String 
             ,false, //IsPrimaryKey 
             false, //IsAutoNumeric
-            true, //IsNullable
-            true, //IsForeignKey
-            false, //IsForeignKeyCatalog
+            true, //IsChangeable
+            true, //IsInsertable
+            false, //IsForeignKey
             "");
         #endregion
         #region Constructor

@@ -36,9 +36,9 @@ namespace Zenveza.Base.Dal.dbo.Stub
             protected readonly DbField foId_State = new DbField("Id_State", System.Data.DbType.Int32 
             ,true, //IsPrimaryKey 
             true, //IsAutoNumeric
-            false, //IsNullable
+            false, //IsChangeable
+            false, //IsInsertable
             false, //IsForeignKey
-            false, //IsForeignKeyCatalog
             "");
             /// <summary>
             /// Nullable foreign key into FO_Country; a DBNull value here reads back as whatever
@@ -47,16 +47,16 @@ namespace Zenveza.Base.Dal.dbo.Stub
             protected readonly DbField foId_Country = new DbField("Id_Country", System.Data.DbType.Int32 
             ,false, //IsPrimaryKey 
             false, //IsAutoNumeric
-            true, //IsNullable
+            true, //IsChangeable
+            true, //IsInsertable
             true, //IsForeignKey
-            true, //IsForeignKeyCatalog
             "FO_Country");
             protected readonly DbField foName = new DbField("Name", System.Data.DbType.String 
             ,false, //IsPrimaryKey 
             false, //IsAutoNumeric
-            true, //IsNullable
-            true, //IsForeignKey
-            false, //IsForeignKeyCatalog
+            true, //IsChangeable
+            true, //IsInsertable
+            false, //IsForeignKey
             "");
         #endregion
         #region Constructor
